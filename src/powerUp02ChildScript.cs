@@ -1,0 +1,48 @@
+using UnityEngine;
+
+[System.Serializable]
+public class powerUp02ChildScript : MonoBehaviour {
+	
+	private GameObject gameController;
+	private bool hasHitEitherPlayer;
+	
+	// Use this for initialization
+	public void Start (){
+		
+		gameController = GameObject.Find("GameController");
+		hasHitEitherPlayer = false;
+
+	}
+	
+	// Update is called once per frame
+	public void Update (){
+		
+
+	}
+	
+	// This function is called when the Collider other enters the trigger
+	public void OnTriggerEnter(Collider collision){
+		
+		if ( collision.gameObject.tag == "player01" || collision.gameObject.tag == "player02" ) {
+			// The flag blocks double scoring when both player colliders enter in the same frame.
+			if ( hasHitEitherPlayer == false ){
+			
+				hasHitEitherPlayer = true;
+				( (GameControllerScript) gameController.GetComponent(typeof(GameControllerScript)) ).AddScore();
+				( (powerUp02Script) this.transform.parent.gameObject.GetComponent(typeof(powerUp02Script)) ).AddPointCounter();
+				Destroy(this.gameObject);	
+				
+			}
+			
+		}
+
+		// Protection layer catches score but do not advance the parent counter toward the 42
+		// needed.
+		if ( collision.gameObject.tag == "protectionLayer" ) {
+			( (GameControllerScript) gameController.GetComponent(typeof(GameControllerScript)) ).AddScore();
+			Destroy(this.gameObject);
+		}
+		
+	}
+	
+}

@@ -1,0 +1,481 @@
+using UnityEngine;
+
+/// <summary>
+/// Drives the achievements panel: a tap on the panel collider unlocks medals up to shareFBCounter
+/// and saves progress, and it handles the close and share buttons.
+/// </summary>
+[System.Serializable]
+public class viewAchievementsColliderScript : MonoBehaviour {
+    private float speed;
+    public GameObject shareFBBtn;
+    public GameObject shareFB;
+    public GameObject closeBtn;
+    public GameObject viewAchievementCollider;
+    public GameObject gameController;
+    public GameObject medal01;
+    public GameObject medal02;
+    public GameObject medal03;
+    public GameObject medal03Effect;
+    public GameObject medal04;
+    public GameObject medal05;
+    public GameObject medal06;
+    public GameObject medal06Effect;
+    public GameObject medal07;
+    public GameObject medal08;
+    public GameObject medal09;
+    public GameObject medal09Effect;
+    public GameObject squibbitPopUp;
+    public Sprite medal01Unlocked;
+    public Sprite medal02Unlocked;
+    public Sprite medal03Unlocked;
+    public Sprite medal04Unlocked;
+    public Sprite medal05Unlocked;
+    public Sprite medal06Unlocked;
+    public Sprite medal07Unlocked;
+    public Sprite medal08Unlocked;
+    public Sprite medal09Unlocked;
+    public Sprite FBUp;
+    public Sprite FBDown;
+	/// <summary>
+	/// Only the values 1 to 9 have branches; at 0 a tap on the panel collider changes nothing.
+	/// </summary>
+	private int shareFBCounter = 0;
+	public AudioClip btnPressed;
+    private bool canMove = false;
+    private bool canClose = false;
+    private bool canAutoRelocate = false;
+    private RaycastHit hit;
+	// Use this for initialization
+	public virtual void Start (){
+	
+	}
+	
+	// Update is called once per frame
+	public virtual void Update () {
+		//*********************************************************************************
+		//Detect Clicks
+		//*********************************************************************************
+		//Get click or touch position and then store it into the ray variable
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+//MOUSE DOWN //Android Tapping
+		if(Input.touchCount > 0) {
+                // The pressed look is set on touch begin, and the action only runs on touch end if
+                // that sprite is still shown. This is how a press and release on the same button
+                // is recognised.
+                if (Input.GetTouch(0).phase == TouchPhase.Began) {
+        		    if (Physics.Raycast(ray, out hit, Mathf.Infinity)) {
+        			    if(hit.collider.gameObject == closeBtn) {
+                            // The close button borrows the share button's down sprite as its
+                            // pressed state, so the release check further down also compares
+                            // against FBDown.
+                            closeBtn.GetComponent<SpriteRenderer>().sprite = FBDown;
+        		        }
+        		        else if(hit.collider.gameObject == shareFBBtn) {
+                             // The share button can only be pressed while the panel sits at y 0.
+                             if (transform.position.y == 0) {
+                                 shareFBBtn.GetComponent<SpriteRenderer>().sprite = FBDown;
+                             }
+        		        }
+        			}
+        		}
+
+		//MOUSE UP //Android Tapping
+                if (Input.GetTouch(0).phase == TouchPhase.Ended) {
+        	    	if (Physics.Raycast(ray, out hit, Mathf.Infinity)) {
+    	    			if(hit.collider.gameObject == viewAchievementCollider) {
+							// Each branch unlocks every medal up to the counter's number, so the
+							// sprites stay correct even when earlier medals were never shown in
+							// this session.
+							if (shareFBCounter == 1) {
+                                 medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                 // Advancing the counter here means the next tap on the collider
+                                 // handles the next medal. Branch 9 does not advance it, so later
+                                 // taps just repeat branch 9.
+                                 shareFBCounter++;
+                                 // Saved progress only moves up by one and only from the level
+                                 // just below, so the saved value never drops and never skips a
+                                 // step. For example, a saved 3 is not changed by branch 2 or
+                                 // branch 5.
+                                 if (gameController.GetComponent<GameControllerScript>().playerAchievement == 0) {
+                                     gameController.GetComponent<GameControllerScript>().playerAchievement = 1;
+                                     PlayerPrefs.SetInt("SavedAchievement", 1);
+                                 }
+                                 // Every medal is set up again, not just the newly unlocked one,
+                                 // so each picks its half or full alpha from where it currently
+                                 // sits.
+                                 medal01.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal02.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal03.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal04.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal05.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal06.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal07.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal08.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal09.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 // The share only runs while the panel is centred at x 0;
+                                 // off-centre, the medal is unlocked and saved but nothing is
+                                 // posted.
+                                 if (transform.position.x == 0) {
+                                     shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement01();
+                                 }
+							}
+							else if (shareFBCounter == 2) {
+                                 medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                 medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                 shareFBCounter++;
+                                 if (gameController.GetComponent<GameControllerScript>().playerAchievement == 1) {
+                                     gameController.GetComponent<GameControllerScript>().playerAchievement = 2;
+                                     PlayerPrefs.SetInt("SavedAchievement", 2);
+                                 }
+                                 medal01.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal02.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal03.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal04.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal05.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal06.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal07.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal08.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal09.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 if (transform.position.x == 0) {
+                                     shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement02();
+                                 }
+							}
+                            else if (shareFBCounter == 3) {
+                                 medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                 medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                 medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                 shareFBCounter++;
+                                 if (gameController.GetComponent<GameControllerScript>().playerAchievement == 2) {
+                                     gameController.GetComponent<GameControllerScript>().playerAchievement = 3;
+                                     PlayerPrefs.SetInt("SavedAchievement", 3);
+                                 }
+                                 medal01.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal02.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal03.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal04.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal05.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal06.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal07.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal08.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal09.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 // The effect prefab is created at that prefab's own position, so
+                                 // where it appears is set in the scene, not by this script.
+                                 Instantiate(medal03Effect, new Vector2(medal03Effect.transform.position.x, medal03Effect.transform.position.y), Quaternion.identity);
+                                 if (transform.position.x == 0) {
+                                     shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement03();
+                                 }
+                             }
+                            else if (shareFBCounter == 4) {
+                                 medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                 medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                 medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                 medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                 shareFBCounter++;
+                                 if (gameController.GetComponent<GameControllerScript>().playerAchievement == 3) {
+                                     gameController.GetComponent<GameControllerScript>().playerAchievement = 4;
+                                     PlayerPrefs.SetInt("SavedAchievement", 4);
+                                 }
+                                 medal01.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal02.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal03.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal04.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal05.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal06.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal07.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal08.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal09.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 if (transform.position.x == 0) {
+                                     shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement04();
+                                 }
+                             }
+                            else if (shareFBCounter == 5) {
+                                 medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                 medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                 medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                 medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                 medal05.GetComponent<SpriteRenderer>().sprite = medal05Unlocked;
+                                 shareFBCounter++;
+                                 if (gameController.GetComponent<GameControllerScript>().playerAchievement == 4) {
+                                     gameController.GetComponent<GameControllerScript>().playerAchievement = 5;
+                                     PlayerPrefs.SetInt("SavedAchievement", 5);
+                                 }
+                                 medal01.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal02.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal03.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal04.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal05.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal06.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal07.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal08.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal09.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 if (transform.position.x == 0) {
+                                     shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement05();
+                                 }
+                             }
+                            else if (shareFBCounter == 6) {
+                                 medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                 medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                 medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                 medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                 medal05.GetComponent<SpriteRenderer>().sprite = medal05Unlocked;
+                                 medal06.GetComponent<SpriteRenderer>().sprite = medal06Unlocked;
+                                 shareFBCounter++;
+                                 if (gameController.GetComponent<GameControllerScript>().playerAchievement == 5) {
+                                     gameController.GetComponent<GameControllerScript>().playerAchievement = 6;
+                                     PlayerPrefs.SetInt("SavedAchievement", 6);
+                                 }
+                                 medal01.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal02.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal03.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal04.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal05.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal06.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal07.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal08.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal09.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 Instantiate(medal06Effect, new Vector2(medal06Effect.transform.position.x, medal06Effect.transform.position.y), Quaternion.identity);
+                                 if (transform.position.x == 0) {
+                                     shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement06();
+                                 }
+                             }
+                            else if (shareFBCounter == 7) {
+                                 medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                 medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                 medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                 medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                 medal05.GetComponent<SpriteRenderer>().sprite = medal05Unlocked;
+                                 medal06.GetComponent<SpriteRenderer>().sprite = medal06Unlocked;
+                                 medal07.GetComponent<SpriteRenderer>().sprite = medal07Unlocked;
+                                 shareFBCounter++;
+                                 if (gameController.GetComponent<GameControllerScript>().playerAchievement == 6) {
+                                     gameController.GetComponent<GameControllerScript>().playerAchievement = 7;
+                                     PlayerPrefs.SetInt("SavedAchievement", 7);
+                                 }
+                                 medal01.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal02.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal03.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal04.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal05.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal06.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal07.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal08.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal09.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 if (transform.position.x == 0) {
+                                     shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement07();
+                                 }
+                             }
+                            else if (shareFBCounter == 8) {
+                                 medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                 medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                 medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                 medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                 medal05.GetComponent<SpriteRenderer>().sprite = medal05Unlocked;
+                                 medal06.GetComponent<SpriteRenderer>().sprite = medal06Unlocked;
+                                 medal07.GetComponent<SpriteRenderer>().sprite = medal07Unlocked;
+                                 medal08.GetComponent<SpriteRenderer>().sprite = medal08Unlocked;
+                                 shareFBCounter++;
+                                 if (gameController.GetComponent<GameControllerScript>().playerAchievement == 7) {
+                                     gameController.GetComponent<GameControllerScript>().playerAchievement = 8;
+                                     PlayerPrefs.SetInt("SavedAchievement", 8);
+                                 }
+                                 medal01.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal02.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal03.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal04.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal05.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal06.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal07.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal08.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal09.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 if (transform.position.x == 0) {
+                                     shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement08();
+                                 }
+                             }
+                            else if (shareFBCounter == 9) {
+                                 medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                 medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                 medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                 medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                 medal05.GetComponent<SpriteRenderer>().sprite = medal05Unlocked;
+                                 medal06.GetComponent<SpriteRenderer>().sprite = medal06Unlocked;
+                                 medal07.GetComponent<SpriteRenderer>().sprite = medal07Unlocked;
+                                 medal08.GetComponent<SpriteRenderer>().sprite = medal08Unlocked;
+                                 medal09.GetComponent<SpriteRenderer>().sprite = medal09Unlocked;
+                                 // Unlike the other branches, this one leaves the counter alone,
+                                 // so it stays at 9.
+                                 if (gameController.GetComponent<GameControllerScript>().playerAchievement == 8) {
+                                     gameController.GetComponent<GameControllerScript>().playerAchievement = 9;
+                                     PlayerPrefs.SetInt("SavedAchievement", 9);
+                                 }
+                                 medal01.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal02.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal03.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal04.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal05.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal06.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal07.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal08.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 medal09.GetComponent<viewAchievementMedalScript>().SetUp();
+                                 Instantiate(medal09Effect, new Vector2(medal09Effect.transform.position.x, medal09Effect.transform.position.y), Quaternion.identity);
+                                 if (transform.position.x == 0) {
+                                     shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement09();
+                                 }
+                             }
+                         }
+        		        else if(hit.collider.gameObject == closeBtn && closeBtn.GetComponent<SpriteRenderer>().sprite == FBDown) {
+                             // Closing while the panel is centred re-applies the unlocked sprites
+                             // for every saved achievement, from 1 up to playerAchievement. A
+                             // value of 0 or above 9 restores none.
+                             if (transform.position.x == 0) {
+                                 if (gameController.GetComponent<GameControllerScript>().playerAchievement == 1) {
+                                     medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                     // Start is called directly on each restored medal after its
+                                     // sprite is swapped.
+                                     medal01.GetComponent<viewAchievementMedalScript>().Start();
+                                 }
+                                 else if (gameController.GetComponent<GameControllerScript>().playerAchievement == 2) {
+                                     medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                     medal01.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                     medal02.GetComponent<viewAchievementMedalScript>().Start();
+                                 }
+                                 else if (gameController.GetComponent<GameControllerScript>().playerAchievement == 3) {
+                                     medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                     medal01.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                     medal02.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                     medal03.GetComponent<viewAchievementMedalScript>().Start();
+                                 }
+                                 else if (gameController.GetComponent<GameControllerScript>().playerAchievement == 4) {
+                                     medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                     medal01.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                     medal02.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                     medal03.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                     medal04.GetComponent<viewAchievementMedalScript>().Start();
+                                 }
+                                 else if (gameController.GetComponent<GameControllerScript>().playerAchievement == 5) {
+                                     medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                     medal01.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                     medal02.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                     medal03.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                     medal04.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal05.GetComponent<SpriteRenderer>().sprite = medal05Unlocked;
+                                     medal05.GetComponent<viewAchievementMedalScript>().Start();
+                                 }
+                                 else if (gameController.GetComponent<GameControllerScript>().playerAchievement == 6) {
+                                     medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                     medal01.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                     medal02.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                     medal03.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                     medal04.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal05.GetComponent<SpriteRenderer>().sprite = medal05Unlocked;
+                                     medal05.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal06.GetComponent<SpriteRenderer>().sprite = medal06Unlocked;
+                                     medal06.GetComponent<viewAchievementMedalScript>().Start();
+                                 }
+                                 else if (gameController.GetComponent<GameControllerScript>().playerAchievement == 7) {
+                                     medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                     medal01.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                     medal02.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                     medal03.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                     medal04.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal05.GetComponent<SpriteRenderer>().sprite = medal05Unlocked;
+                                     medal05.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal06.GetComponent<SpriteRenderer>().sprite = medal06Unlocked;
+                                     medal06.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal07.GetComponent<SpriteRenderer>().sprite = medal07Unlocked;
+                                     medal07.GetComponent<viewAchievementMedalScript>().Start();
+                                 }
+                                 else if (gameController.GetComponent<GameControllerScript>().playerAchievement == 8) {
+                                     medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                     medal01.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                     medal02.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                     medal03.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                     medal04.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal05.GetComponent<SpriteRenderer>().sprite = medal05Unlocked;
+                                     medal05.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal06.GetComponent<SpriteRenderer>().sprite = medal06Unlocked;
+                                     medal06.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal07.GetComponent<SpriteRenderer>().sprite = medal07Unlocked;
+                                     medal07.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal08.GetComponent<SpriteRenderer>().sprite = medal08Unlocked;
+                                     medal08.GetComponent<viewAchievementMedalScript>().Start();
+                                 }
+                                 else if (gameController.GetComponent<GameControllerScript>().playerAchievement == 9) {
+                                     medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+                                     medal01.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+                                     medal02.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+                                     medal03.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+                                     medal04.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal05.GetComponent<SpriteRenderer>().sprite = medal05Unlocked;
+                                     medal05.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal06.GetComponent<SpriteRenderer>().sprite = medal06Unlocked;
+                                     medal06.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal07.GetComponent<SpriteRenderer>().sprite = medal07Unlocked;
+                                     medal07.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal08.GetComponent<SpriteRenderer>().sprite = medal08Unlocked;
+                                     medal08.GetComponent<viewAchievementMedalScript>().Start();
+                                     medal09.GetComponent<SpriteRenderer>().sprite = medal09Unlocked;
+                                     medal09.GetComponent<viewAchievementMedalScript>().Start();
+                                 }
+                             }
+                             // The close button goes back to its up sprite whether or not the
+                             // panel was centred.
+                             closeBtn.GetComponent<SpriteRenderer>().sprite = FBUp;
+                        }
+    	                else if(hit.collider.gameObject == shareFBBtn && shareFBBtn.GetComponent<SpriteRenderer>().sprite == FBDown){
+                            if (shareFBCounter == 1) {
+                                shareFB.GetComponent<shareFBScript>().ShareFB();
+                            }
+                            else if (shareFBCounter == 2) {
+                                shareFB.GetComponent<shareFBScript>().ShareFB2();
+                            }
+                            else if (shareFBCounter == 3) {
+                                shareFB.GetComponent<shareFBScript>().ShareFB3();
+                            }
+                            else if (shareFBCounter == 4) {
+                                shareFB.GetComponent<shareFBScript>().ShareFB4();
+                            }
+                            else if (shareFBCounter == 5) {
+                                shareFB.GetComponent<shareFBScript>().ShareFB5();
+                            }
+                            else if (shareFBCounter == 6) {
+                                shareFB.GetComponent<shareFBScript>().ShareFB6();
+                            }
+                            else if (shareFBCounter == 7) {
+                                shareFB.GetComponent<shareFBScript>().ShareFB7();
+                            }
+                            else if (shareFBCounter == 8) {
+                                shareFB.GetComponent<shareFBScript>().ShareFB8();
+                            }
+                            else if (shareFBCounter == 9) {
+                                shareFB.GetComponent<shareFBScript>().ShareFB9();
+                            }
+                            // Resets the button after any share, including when the counter
+                            // matches no branch.
+                            shareFBBtn.GetComponent<SpriteRenderer>().sprite = FBUp;
+                        }
+		            }
+                }
+        }
+	}
+}
