@@ -179,6 +179,11 @@ public partial class GameControllerScript : MonoBehaviour
         }
     }
     
+    public virtual void SpeedUpTime()
+    {
+        // filled by the issue "Speed boost, power-ups and start boosters"
+    }
+
     public virtual void DoubleScore()
     {
         // A second pickup while the doubled score is active is ignored, so the timer is not

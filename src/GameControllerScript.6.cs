@@ -313,6 +313,11 @@ public partial class GameControllerScript : MonoBehaviour
 		obstaclesAvoidedCount++;
 	}
 
+	public virtual void GameOver()
+	{
+		// filled by the issue "Game scene: play, score, pause and game over"
+	}
+
 	public virtual void  GameOverByMeteorite ()
 	{
 		// A gift at z below 19 means it is on screen; the death sprite is not swapped then.

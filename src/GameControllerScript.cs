@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityStandardAssets.ImageEffects;
 
 [global::System.Serializable]
-public class GameControllerScript : MonoBehaviour
+public partial class GameControllerScript : MonoBehaviour
 {
     public GameObject player01;
     public GameObject player01Sprite;
@@ -141,6 +141,7 @@ public class GameControllerScript : MonoBehaviour
     public GameObject shareToFBObj;
     public Sprite earnCrystalBtnUp;
     public Sprite earnCrystalBtnDown;
+    public int playerAchievement;
     bool canSwap = false;
     bool canMerge = false;
     bool gameOver = false;

@@ -33,4 +33,9 @@ public class cardFlipScript : MonoBehaviour
 		originalScaleY = transform.localScale.y;
 		originalScaleZ = transform.localScale.z;
 	}
+
+	public virtual void TriggerFlip()
+	{
+		// filled by the issue "Shop: upgrades, effects, collectibles and the card flip"
+	}
 }

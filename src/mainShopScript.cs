@@ -1870,11 +1870,11 @@ public class mainShopScript : MonoBehaviour {
 		unlockedCollectble02e.SetActive(false);
 	}
 	
-	void CannotShowStats () {	
+	public void CannotShowStats () {	
 		canShowStats = false;	//Player is not allowed to see item's stats.
 	}	
 	
-	void CanShowStats () {	
+	public void CanShowStats () {	
 		canShowStats = true;	//Player is allowed to see item's stats.
 	}
 	
@@ -1882,7 +1882,7 @@ public class mainShopScript : MonoBehaviour {
 	/// This rebuilds the effects page from the saved unlock flags. Each effect gets exactly one of
 	/// its two objects: the select button if unlocked, otherwise the buy button.
 	/// </summary>
-	void CheckForUnlockPEPage () {	//Check to see If player should unlock any item in the Particle Effect page.
+	public void CheckForUnlockPEPage () {	//Check to see If player should unlock any item in the Particle Effect page.
 		//Update the effects and change the 'PURCHASE' buttons to 'SELECT' buttons.
 		//Always display selected sprites.
 		selectedEffectBorderSpriteBlue.SetActive(true);
@@ -1969,7 +1969,7 @@ public class mainShopScript : MonoBehaviour {
 	/// This hides every effect select button, buy button and border. A deactivated object's
 	/// collider cannot be hit by the raycast, so the page cannot be used while the card is open.
 	/// </summary>
-	void LockPEPage () {	//Forces the player to flip over the card if he/she bought a new particle effect 
+	public void LockPEPage () {	//Forces the player to flip over the card if he/she bought a new particle effect 
 		//(The page will be disabled for the player to enable any particle effect unless he opened the card).
 		pe01.SetActive(false);	//disable particle effect 1 button.
 		pe01B.SetActive(false);	//disable particle effect 1B button.
@@ -2012,7 +2012,7 @@ public class mainShopScript : MonoBehaviour {
 	/// This is the collectible counterpart of LockPEPage. It hides every collectible object, buy
 	/// button and the border.
 	/// </summary>
-	void LockCollectiblePage () {	//Forces the player to flip over the card if he/she bought a new Collectible
+	public void LockCollectiblePage () {	//Forces the player to flip over the card if he/she bought a new Collectible
 		//(The page will be disabled for the player to enable any collectible unless he opened the card).
 		//Disable all collectibles.
 		//Hide all borders.
@@ -2038,7 +2038,7 @@ public class mainShopScript : MonoBehaviour {
 	/// This rebuilds the collectibles page from the saved unlock flags. The default pair is always
 	/// shown.
 	/// </summary>
-	void CheckForUnlockCollectiblePage () {	//Check to see If player should unlock any item in the Collectibles page.
+	public void CheckForUnlockCollectiblePage () {	//Check to see If player should unlock any item in the Collectibles page.
 		//Update the collectibles and change the 'PURCHASE' buttons to 'SELECT' buttons.
 		//Always display border.
 		selectedEffectBorder.SetActive(true);

@@ -49,6 +49,10 @@ public class viewAchievementsColliderScript : MonoBehaviour {
 	public virtual void Start (){
 	
 	}
+
+	public virtual void SetUp () {
+		// filled by the issue "Achievements: the pop-up, the badge and the panel"
+	}
 	
 	// Update is called once per frame
 	public virtual void Update () {
@@ -444,31 +448,31 @@ public class viewAchievementsColliderScript : MonoBehaviour {
                         }
     	                else if(hit.collider.gameObject == shareFBBtn && shareFBBtn.GetComponent<SpriteRenderer>().sprite == FBDown){
                             if (shareFBCounter == 1) {
-                                shareFB.GetComponent<shareFBScript>().ShareFB();
+                                shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement01();
                             }
                             else if (shareFBCounter == 2) {
-                                shareFB.GetComponent<shareFBScript>().ShareFB2();
+                                shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement02();
                             }
                             else if (shareFBCounter == 3) {
-                                shareFB.GetComponent<shareFBScript>().ShareFB3();
+                                shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement03();
                             }
                             else if (shareFBCounter == 4) {
-                                shareFB.GetComponent<shareFBScript>().ShareFB4();
+                                shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement04();
                             }
                             else if (shareFBCounter == 5) {
-                                shareFB.GetComponent<shareFBScript>().ShareFB5();
+                                shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement05();
                             }
                             else if (shareFBCounter == 6) {
-                                shareFB.GetComponent<shareFBScript>().ShareFB6();
+                                shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement06();
                             }
                             else if (shareFBCounter == 7) {
-                                shareFB.GetComponent<shareFBScript>().ShareFB7();
+                                shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement07();
                             }
                             else if (shareFBCounter == 8) {
-                                shareFB.GetComponent<shareFBScript>().ShareFB8();
+                                shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement08();
                             }
                             else if (shareFBCounter == 9) {
-                                shareFB.GetComponent<shareFBScript>().ShareFB9();
+                                shareFB.GetComponent<shareToFBAchievementScript>().ShareAchievement09();
                             }
                             // Resets the button after any share, including when the counter
                             // matches no branch.

@@ -1,0 +1,23 @@
+// The start: `dotnet run --project host [--prefs FILE] [--seed N]`, then commands on standard input.
+using System;
+using UnityEngine;
+
+public static class Program
+{
+    public static int Main(string[] args)
+    {
+        string prefs = "playerprefs.txt";
+        int seed = 1;
+        for (int i = 0; i + 1 < args.Length; i += 2)
+        {
+            if (args[i] == "--prefs") prefs = args[i + 1];
+            else if (args[i] == "--seed") seed = int.Parse(args[i + 1]);
+        }
+        var host = new GameHost(prefs, seed);
+        Console.Write(host.Start());
+        string line;
+        while ((line = Console.ReadLine()) != null) Console.Write(host.Run(line));
+        PlayerPrefs.Save();
+        return 0;
+    }
+}
