@@ -7,6 +7,10 @@ public static partial class Scenes
     {
         Engine.scenes[GameHost.FirstScene] = Splash;
         Engine.scenes["MenuScene"] = Menu;
+        Engine.scenes["GameScene01"] = Game;
+        Engine.scenes["ShopScene"] = Shop;
+        Engine.scenes["InfoScene"] = Info;
+        Engine.scenes["UnityAdsExample"] = Advert;
     }
 
     /// <summary>The splash scene: its script plays the movie and loads the menu.</summary>

@@ -1,0 +1,11 @@
+// The UnityAdsExample builder.
+using UnityEngine;
+using static Build;
+
+public static partial class Scenes
+{
+    static void Advert()
+    {
+        Build.Camera();
+    }
+}

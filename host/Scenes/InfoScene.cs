@@ -1,0 +1,11 @@
+// The InfoScene builder.
+using UnityEngine;
+using static Build;
+
+public static partial class Scenes
+{
+    static void Info()
+    {
+        Build.Camera();
+    }
+}

@@ -1,0 +1,11 @@
+// The ShopScene builder.
+using UnityEngine;
+using static Build;
+
+public static partial class Scenes
+{
+    static void Shop()
+    {
+        Build.Camera();
+    }
+}
