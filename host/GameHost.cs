@@ -69,7 +69,7 @@ public class GameHost
         Frames(1);
     }
 
-    public void Swipe(string name, float dx)
+    public void Swipe(string name, float dx, float dy = 0)
     {
         const int steps = 6;
         Vector2 point = ScreenPoint(Find(name));
@@ -78,7 +78,8 @@ public class GameHost
         for (int i = 0; i < steps; i++)
         {
             point.x += dx / steps;
-            Input.SetTouch(TouchPhase.Moved, point, new Vector2(dx / steps, 0));
+            point.y += dy / steps;
+            Input.SetTouch(TouchPhase.Moved, point, new Vector2(dx / steps, dy / steps));
             Frames(1);
         }
         Input.SetTouch(TouchPhase.Ended, point, new Vector2(0, 0));
@@ -118,7 +119,7 @@ public class GameHost
             switch (words[0])
             {
                 case "tap": Tap(words[1]); break;
-                case "swipe": Swipe(words[1], float.Parse(words[2], CultureInfo.InvariantCulture)); break;
+                case "swipe": Swipe(words[1], float.Parse(words[2], CultureInfo.InvariantCulture), words.Length > 3 ? float.Parse(words[3], CultureInfo.InvariantCulture) : 0); break;
                 case "wait": Wait(float.Parse(words[1], CultureInfo.InvariantCulture)); break;
                 case "key":
                     if (words[1] != "escape") return "unknown key: " + words[1] + "\n";

@@ -1,5 +1,6 @@
 using System;
 using UnityEngine;
+using UnityEngine.Advertisements;
 
 [Serializable]
 public class loadingScriptForAdvert : MonoBehaviour
@@ -64,5 +65,16 @@ public class loadingScriptForAdvert : MonoBehaviour
 		// Wraps after three dots so the label cycles through four states.
 		if (loadingWordCounter > 3)
 			loadingWordCounter = 0;
+		// Once "Loading.." has had its second, the full advert shows.
+		if (loadingWordCounter == 3)
+			Advertisement.Show(null, new ShowOptions { resultCallback = AdvertShown });
+	}
+
+	public virtual void AdvertShown(ShowResult result)
+	{
+		// The menu gives the reward when it finds the advert watched.
+		if (result == ShowResult.Finished)
+			PlayerPrefs.SetInt("hasShownFullAdvert", 1);
+		Application.LoadLevel("MenuScene");
 	}
 }

@@ -1,4 +1,4 @@
-// The UnityAdsExample builder.
+// The UnityAdsExample builder: loadingScriptForAdvert, which draws "Loading" and shows the full advert.
 using UnityEngine;
 using static Build;
 
@@ -7,5 +7,6 @@ public static partial class Scenes
     static void Advert()
     {
         Build.Camera();
+        Script<loadingScriptForAdvert>(Obj("loading"));
     }
 }
