@@ -581,4 +581,10 @@ public class buttonsMovement : MonoBehaviour
 			}
 		}
 	}
+
+	public virtual void HasBeenSwipedOff()
+	{
+		// 20 seconds after a release, a glide that has not settled in a page's band stops.
+		canAutoRelocate = false;
+	}
 }

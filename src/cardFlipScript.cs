@@ -34,8 +34,59 @@ public class cardFlipScript : MonoBehaviour
 		originalScaleZ = transform.localScale.z;
 	}
 
+	public virtual void Update()
+	{
+		Ray mouseRay = Camera.main.ScreenPointToRay(Input.mousePosition);
+		// The card grows from its original scale to full size, by 2 a second.
+		if (!(transform.localScale.x >= 1) && canGrow) {
+			transform.localScale = new Vector3(transform.localScale.x + 2*Time.deltaTime, transform.localScale.y + 2*Time.deltaTime, originalScaleZ);
+		}
+		// The card turns about y, one whole turn while flipSpeed counts down its 0.8 seconds.
+		if (canFlip) {
+			flipSpeed -= Time.deltaTime;
+			transform.Rotate(Vector3.up * 450 * Time.deltaTime);
+		}
+		// The card has turned: it stands at full size in its original rotation and shows its
+		// effects. The counter is set to 1, so the next tap puts the card away.
+		if (!(flipSpeed > 0) && canFlip) {
+			canFlip = false;
+			canGrow = false;
+			tapCounter = 1;
+			transform.rotation = Quaternion.Euler(originalRotationX, originalRotationY, originalRotationZ);
+			transform.localScale = new Vector3(1, 1, originalScaleZ);
+			cardEffect.SetActive(true);
+			cardEffect02.SetActive(true);
+			((mainShopScript)gameController.GetComponent(typeof(mainShopScript))).CardHasBeenFlipped();
+		}
+		// A first tap on the card ends the turn early, and the next one puts the card away.
+		if (Input.touchCount > 0)
+			if (Input.GetTouch(0).phase == TouchPhase.Ended)
+				if (Physics.Raycast(mouseRay, out hit, Mathf.Infinity))
+					if ((hit.collider).gameObject == (transform).gameObject) {
+						tapCounter++;
+						if (tapCounter == 1) {
+							flipSpeed = 0;
+						} else
+						if (tapCounter >= 2) {
+							tapCounter = 0;
+							transform.localScale = new Vector3(originalScaleX, originalScaleY, originalScaleZ);
+							darkBG.SetActive(false);
+							cardEffect.SetActive(false);
+							cardEffect02.SetActive(false);
+							((mainShopScript)gameController.GetComponent(typeof(mainShopScript))).CardHasBeenFlippedOver();
+						}
+					}
+	}
+
+	/// <summary>
+	/// Starts the card's turn and growth and shows the dark background behind the card.
+	/// </summary>
 	public virtual void TriggerFlip()
 	{
-		// filled by the issue "Shop: upgrades, effects, collectibles and the card flip"
+		flipSpeed = 0.8f;
+		tapCounter = 0;
+		canFlip = true;
+		canGrow = true;
+		darkBG.SetActive(true);
 	}
 }

@@ -1765,10 +1765,10 @@ public class mainShopScript : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Nothing in this class calls this method. It runs when the card opens, and it shows the
-	/// animation chosen by the value stored at purchase time.
+	/// cardFlipScript calls this method when the card has turned, and it shows the animation
+	/// chosen by the value stored at purchase time.
 	/// </summary>
-	void CardHasBeenFlipped () {	//A CardHasBeenFlipped Function.
+	public void CardHasBeenFlipped () {	//A CardHasBeenFlipped Function.
 		if (PlayerPrefs.GetInt("sfx") == 1){	//SFX sound option is ON?...
 			GetComponent<AudioSource>().PlayOneShot(unlockSFX, 2);	//SFX sound.
 		}	
@@ -1822,10 +1822,10 @@ public class mainShopScript : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Nothing in this class calls this method. It runs when the card is closed, and it restores
-	/// whichever page was locked by the purchase.
+	/// cardFlipScript calls this method when the card is tapped away, and it restores whichever
+	/// page was locked by the purchase.
 	/// </summary>
-	void CardHasBeenFlippedOver () {	//A CardHasBeenFlippedOver Function.
+	public void CardHasBeenFlippedOver () {	//A CardHasBeenFlippedOver Function.
 
 		if (PlayerPrefs.GetInt("sfx") == 1){	//SFX sound option is ON?...
 			GetComponent<AudioSource>().PlayOneShot(btnPressed, 2);	//SFX sound to indicate that we can play around with the Particle effects now.			
