@@ -46,18 +46,6 @@ public class cardFlipScript : MonoBehaviour
 			flipSpeed -= Time.deltaTime;
 			transform.Rotate(Vector3.up * 450 * Time.deltaTime);
 		}
-		// The card has turned: it stands at full size in its original rotation and shows its
-		// effects. The counter is set to 1, so the next tap puts the card away.
-		if (!(flipSpeed > 0) && canFlip) {
-			canFlip = false;
-			canGrow = false;
-			tapCounter = 1;
-			transform.rotation = Quaternion.Euler(originalRotationX, originalRotationY, originalRotationZ);
-			transform.localScale = new Vector3(1, 1, originalScaleZ);
-			cardEffect.SetActive(true);
-			cardEffect02.SetActive(true);
-			((mainShopScript)gameController.GetComponent(typeof(mainShopScript))).CardHasBeenFlipped();
-		}
 		// A first tap on the card ends the turn early, and the next one puts the card away.
 		if (Input.touchCount > 0)
 			if (Input.GetTouch(0).phase == TouchPhase.Ended)
@@ -76,6 +64,18 @@ public class cardFlipScript : MonoBehaviour
 							((mainShopScript)gameController.GetComponent(typeof(mainShopScript))).CardHasBeenFlippedOver();
 						}
 					}
+		// The card has turned: it stands at full size in its original rotation and shows its
+		// effects. The counter is set to 1, so the next tap puts the card away.
+		if (!(flipSpeed > 0) && canFlip) {
+			canFlip = false;
+			canGrow = false;
+			tapCounter = 1;
+			transform.rotation = Quaternion.Euler(originalRotationX, originalRotationY, originalRotationZ);
+			transform.localScale = new Vector3(1, 1, originalScaleZ);
+			cardEffect.SetActive(true);
+			cardEffect02.SetActive(true);
+			((mainShopScript)gameController.GetComponent(typeof(mainShopScript))).CardHasBeenFlipped();
+		}
 	}
 
 	/// <summary>
