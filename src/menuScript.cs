@@ -146,6 +146,7 @@ public class menuScript : UnityEngine.MonoBehaviour {
 	public UnityEngine.AudioClip unlockGameModeSFX01;
 
 	private UnityEngine.RaycastHit hit;
+	private UnityEngine.GameObject pressedBtn;
 
 	/// <summary>
 	/// These values are replaced in Start before the first OnGUI call can use them.
@@ -606,6 +607,7 @@ public class menuScript : UnityEngine.MonoBehaviour {
 		//Showing Unlocking Mode
 		if(UnityEngine.PlayerPrefs.GetInt("unlockAllObstaclesCount") >= 10000 && UnityEngine.PlayerPrefs.GetInt("hasShownUnlockingAllObstacles") == 0 && !unlockedAchievementBG.activeSelf) {
 			unlockingModeBGSprite.SetActive(true);
+			UnityEngine.PlayerPrefs.SetInt("hasShownUnlockingAllObstacles", 1);
 			// Invoke finds the method by name string. Renaming ShowUnlockingEffect or
 			// ShowUnlockingEffect02 stops it silently. The 1 second delay lets the background
 			// appear first.
@@ -613,6 +615,7 @@ public class menuScript : UnityEngine.MonoBehaviour {
 		}
 		else if(UnityEngine.PlayerPrefs.GetInt("unlockAllStarsCount") >= 1000 && UnityEngine.PlayerPrefs.GetInt("hasShownUnlockingAllStars") == 0 && !unlockedAchievementBG.activeSelf) {
 			unlockingModeBGSprite.SetActive(true);
+			UnityEngine.PlayerPrefs.SetInt("hasShownUnlockingAllStars", 1);
 			Invoke("ShowUnlockingEffect02", 1f);
 		}
 		
@@ -631,6 +634,108 @@ public class menuScript : UnityEngine.MonoBehaviour {
 			UnityEngine.PlayerPrefs.SetInt("hasShownFullAdvert", 0);
 		}
 
+	}
+	
+	// Update reads the menu's taps: the pressed sprite on touch begin, the action on touch end over
+	// the same object, and only while the scene fader rests at z 20.
+	public virtual void Update () {
+		UnityEngine.Ray ray = UnityEngine.Camera.main.ScreenPointToRay(UnityEngine.Input.mousePosition);
+		if(sceneFader.transform.position.z == 20 && UnityEngine.Input.touchCount > 0 && UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began && UnityEngine.Physics.Raycast(ray, out hit, UnityEngine.Mathf.Infinity)) {
+			// The selector's buttons count only while it is open in front (z < 0).
+			if(hit.collider.transform.parent != gameSelector.transform || gameSelector.transform.position.z < 0) pressedBtn = hit.collider.gameObject;
+			if(pressedBtn == playBtn) playBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = playBtnDown;
+			if(pressedBtn == shopBtn) shopBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = shopBtnDown;
+			if(pressedBtn == infoBtn) infoBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = infoBtnDown;
+			if(pressedBtn == gameModeInfoAllObstaclesBtn || pressedBtn == gameModeInfoAllStarsBtn) pressedBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = infoBtnDown;
+		}
+		if(sceneFader.transform.position.z == 20 && UnityEngine.Input.touchCount > 0 && UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended) {
+			if(UnityEngine.Physics.Raycast(ray, out hit, UnityEngine.Mathf.Infinity) && hit.collider.gameObject == pressedBtn) {
+				if(UnityEngine.PlayerPrefs.GetInt("sfx") == 1) this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(btnPressed, 2);
+				if(pressedBtn == playBtn) {
+					SetPositionZ(gameSelector, -1);
+					gameSelector.GetComponent<gameSelectorScript>().CanIncreaseSize();
+				}
+				else if(pressedBtn == closeBtn) {
+					gameSelector.GetComponent<gameSelectorScript>().Reset();
+					SetPositionZ(gameSelector, 5);
+				}
+				else if(pressedBtn == classicBtn || (pressedBtn == allObstaclesBtn && UnityEngine.PlayerPrefs.GetInt("unlockAllObstaclesCount") >= 10000) || (pressedBtn == allStarsBtn && UnityEngine.PlayerPrefs.GetInt("unlockAllStarsCount") >= 1000)) {
+					UnityEngine.PlayerPrefs.SetInt("gameMode", pressedBtn == classicBtn ? 1 : pressedBtn == allObstaclesBtn ? 2 : 3);
+					sceneFader.GetComponent<fadingSceneScript>().FadeOut();
+					SetPositionZ(sceneFader, -3);
+					InvokeRepeating("LoadingWord", 0, 0.25f);
+					Invoke("LoadGame", 1);
+				}
+				else if(pressedBtn == gameModeInfoAllObstaclesBtn || pressedBtn == gameModeInfoAllStarsBtn) {
+					gameModeInfoSheet.SetActive(true);
+					gameModeInfoSheet.GetComponent<UnityEngine.SpriteRenderer>().sprite = pressedBtn == gameModeInfoAllObstaclesBtn ? gameModeInfoSheetAllObstacles01 : gameModeInfoSheetAllStars01;
+					gameModeInfoSheet.GetComponent<gameModeInfoSheetScript>().CanIncreaseSize();
+				}
+				else if(pressedBtn == gameModeInfoSheet) {
+					// The first page turns to the second; a tap on the second page closes the sheet.
+					if(gameModeInfoSheet.GetComponent<UnityEngine.SpriteRenderer>().sprite == gameModeInfoSheetAllObstacles01) gameModeInfoSheet.GetComponent<UnityEngine.SpriteRenderer>().sprite = gameModeInfoSheetAllObstacles02;
+					else if(gameModeInfoSheet.GetComponent<UnityEngine.SpriteRenderer>().sprite == gameModeInfoSheetAllStars01) gameModeInfoSheet.GetComponent<UnityEngine.SpriteRenderer>().sprite = gameModeInfoSheetAllStars02;
+					else {
+						gameModeInfoSheet.GetComponent<gameModeInfoSheetScript>().Reset();
+						gameModeInfoSheet.SetActive(false);
+					}
+				}
+				else if(pressedBtn == unlockingModeBGSprite) unlockingModeBGSprite.SetActive(false);
+				else if(pressedBtn == shopBtn || pressedBtn == infoBtn) {
+					sceneFader.GetComponent<fadingSceneScript>().FadeOut();
+					SetPositionZ(sceneFader, -3);
+					Invoke(pressedBtn == shopBtn ? "LoadShop" : "LoadCredits", 1);
+				}
+				else if(pressedBtn == sfxBtn) {
+					UnityEngine.PlayerPrefs.SetInt("sfx", UnityEngine.PlayerPrefs.GetInt("sfx") == 1 ? 0 : 1);
+					SetPositionZ(sfxBtnOff, UnityEngine.PlayerPrefs.GetInt("sfx") == 1 ? 5 : -1);
+				}
+				else if(pressedBtn == musicBtn) {
+					UnityEngine.PlayerPrefs.SetInt("music", UnityEngine.PlayerPrefs.GetInt("music") == 1 ? 0 : 1);
+					SetPositionZ(musicBtnOff, UnityEngine.PlayerPrefs.GetInt("music") == 1 ? 5 : -1);
+					audioSource.GetComponent<UnityEngine.AudioSource>().volume = UnityEngine.PlayerPrefs.GetInt("music");
+				}
+				else if(pressedBtn == tutorialBtn) {
+					UnityEngine.PlayerPrefs.SetInt("tutorial", UnityEngine.PlayerPrefs.GetInt("tutorial") == 1 ? 0 : 1);
+					if(UnityEngine.PlayerPrefs.GetInt("tutorial") == 0) UnityEngine.PlayerPrefs.SetInt("tutorialGiveLife", 0);
+					tutorialBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = UnityEngine.PlayerPrefs.GetInt("tutorial") == 1 ? tutorialBtnOn : tutorialBtnOff;
+					SetAlpha(tutorialBtn.GetComponent<UnityEngine.SpriteRenderer>(), UnityEngine.PlayerPrefs.GetInt("tutorial") == 1 ? 1 : .5f);
+				}
+				else if(pressedBtn == qualityBtn) {
+					UnityEngine.PlayerPrefs.SetInt("qualitySetting", UnityEngine.PlayerPrefs.GetInt("qualitySetting") == 1 ? 0 : 1);
+					qualityBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = UnityEngine.PlayerPrefs.GetInt("qualitySetting") == 1 ? qualityBtnHigh : qualityBtnLow;
+					SetAlpha(qualityBtn.GetComponent<UnityEngine.SpriteRenderer>(), UnityEngine.PlayerPrefs.GetInt("qualitySetting") == 1 ? 1 : .5f);
+					directionalLight.SetActive(UnityEngine.PlayerPrefs.GetInt("qualitySetting") == 1);
+				}
+				else if(pressedBtn == yellowPlayerSprite || pressedBtn == bluePlayerSprite) {
+					UnityEngine.PlayerPrefs.SetInt("selectCharacter", pressedBtn == yellowPlayerSprite ? 0 : 1);
+					yellowPlayerSprite.GetComponent<UnityEngine.SpriteRenderer>().sprite = pressedBtn == yellowPlayerSprite ? selectedYellowSprite : notSelectedYellowSprite;
+					bluePlayerSprite.GetComponent<UnityEngine.SpriteRenderer>().sprite = pressedBtn == bluePlayerSprite ? selectedBlueSprite : notSelectedBlueSprite;
+					SetPositionZ(yellowPlayerSprite, pressedBtn == yellowPlayerSprite ? 0.1f : 0.2f);
+					SetPositionZ(bluePlayerSprite, pressedBtn == bluePlayerSprite ? 0.1f : 0.2f);
+				}
+				// An extra power-up button acts only once unlocked.
+				else if(pressedBtn == extraBtnSupersonic && UnityEngine.PlayerPrefs.GetInt("unlockedSupersonic") == 1) {
+					UnityEngine.PlayerPrefs.SetInt("selectedSupersonic", UnityEngine.PlayerPrefs.GetInt("selectedSupersonic") == 1 ? 0 : 1);
+					SetAlpha(extraBtnSupersonic.GetComponent<UnityEngine.SpriteRenderer>(), UnityEngine.PlayerPrefs.GetInt("selectedSupersonic") == 1 ? 1 : .5f);
+				}
+				else if(pressedBtn == extraBtnDistortedSpace && UnityEngine.PlayerPrefs.GetInt("unlockedDistortedSpace") == 1) {
+					UnityEngine.PlayerPrefs.SetInt("selectedDistortedSpace", UnityEngine.PlayerPrefs.GetInt("selectedDistortedSpace") == 1 ? 0 : 1);
+					SetAlpha(extraBtnDistortedSpace.GetComponent<UnityEngine.SpriteRenderer>(), UnityEngine.PlayerPrefs.GetInt("selectedDistortedSpace") == 1 ? 1 : .5f);
+				}
+				else if(pressedBtn == extraBtnRocketBoost && UnityEngine.PlayerPrefs.GetInt("unlockedRocketBoost") == 1) {
+					UnityEngine.PlayerPrefs.SetInt("selectedRocketBoost", UnityEngine.PlayerPrefs.GetInt("selectedRocketBoost") == 1 ? 0 : 1);
+					SetAlpha(extraBtnRocketBoost.GetComponent<UnityEngine.SpriteRenderer>(), UnityEngine.PlayerPrefs.GetInt("selectedRocketBoost") == 1 ? 1 : .5f);
+				}
+			}
+			// Any release puts the pressed sprites back up and forgets the press.
+			playBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = playBtnUp;
+			shopBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = shopBtnUp;
+			infoBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = infoBtnUp;
+			gameModeInfoAllObstaclesBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = infoBtnUp;
+			gameModeInfoAllStarsBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = infoBtnUp;
+			pressedBtn = null;
+		}
 	}
 	
 	//GUI Stuff

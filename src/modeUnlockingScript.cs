@@ -38,6 +38,20 @@ public class modeUnlockingScript : MonoBehaviour
    }
    
    /// <summary>
+   /// Grows the locked sprite to full size, then turns it to the unlocked sprite of its mode.
+   /// </summary>
+   public void  Update (){
+      if (canIncreaseSize && transform.localScale.x < 1)
+         transform.localScale = transform.localScale + new Vector3(1, 1, 1) * Time.deltaTime;
+      else if (canIncreaseSize){
+         canIncreaseSize = false;
+         transform.localScale = new Vector3(1, 1, 1);
+         GetComponent<SpriteRenderer>().sprite = isUnlockingAllObstacles ? unlockedAllObstacles : unlockedAllStars;
+         if (PlayerPrefs.GetInt("sfx") == 1) GetComponent<AudioSource>().PlayOneShot(unlockGameModeSFX02);
+      }
+   }
+   
+   /// <summary>
    /// Arms the grow step for the all-obstacles mode and shows its locked sprite first, so the
    /// unlocked sprite can replace it later.
    /// </summary>

@@ -45,13 +45,16 @@ public static partial class Scenes
         menu.gameModeInfoAllObstaclesBtn = Button("gameModeInfoAllObstaclesBtn", 2, 0, 4.9f, menu.gameSelector);
         menu.gameModeInfoAllStarsBtn = Button("gameModeInfoAllStarsBtn", 2, -1.5f, 4.9f, menu.gameSelector);
         menu.gameModeInfoSheet = Button("gameModeInfoSheet", 0, 0, -3, null, 5, 8);
+        menu.gameModeInfoSheet.transform.localScale = new Vector3(0.01f, 0.01f, 0.01f);
         Script<gameModeInfoSheetScript>(menu.gameModeInfoSheet);
         menu.gameModeInfoSheet.SetActive(false);
 
-        // The mode-unlock overlay.
-        menu.unlockingModeBGSprite = Sprite("unlockingModeBGSprite", 0, 0, -2);
+        // The mode-unlock overlay: a tap on it hides it with the unlocking sprite, its child.
+        menu.unlockingModeBGSprite = Button("unlockingModeBGSprite", 0, 0, -2, null, 7.5f, 12.8f);
         menu.unlockingModeBGSprite.SetActive(false);
-        menu.unlockingModeSprite = Sprite("unlockingModeSprite", 0, 0, -2.5f);
+        menu.unlockingModeSprite = Sprite("unlockingModeSprite", 0, 0, -2.5f, menu.unlockingModeBGSprite);
+        menu.unlockingModeSprite.transform.localScale = new Vector3(0.01f, 0.01f, 0.01f);
+        menu.unlockingModeSprite.AddComponent<AudioSource>();
         modeUnlockingScript unlocking = Script<modeUnlockingScript>(menu.unlockingModeSprite);
         unlocking.unlockingEffect01 = Obj("unlockingEffect01");
         unlocking.unlockingEffect01.SetActive(false);
