@@ -650,7 +650,6 @@ public class menuScript : UnityEngine.MonoBehaviour {
 		}
 		if(sceneFader.transform.position.z == 20 && UnityEngine.Input.touchCount > 0 && UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Ended) {
 			if(UnityEngine.Physics.Raycast(ray, out hit, UnityEngine.Mathf.Infinity) && hit.collider.gameObject == pressedBtn) {
-				if(UnityEngine.PlayerPrefs.GetInt("sfx") == 1) this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(btnPressed, 2);
 				if(pressedBtn == playBtn) {
 					SetPositionZ(gameSelector, -1);
 					gameSelector.GetComponent<gameSelectorScript>().CanIncreaseSize();
@@ -727,6 +726,9 @@ public class menuScript : UnityEngine.MonoBehaviour {
 					UnityEngine.PlayerPrefs.SetInt("selectedRocketBoost", UnityEngine.PlayerPrefs.GetInt("selectedRocketBoost") == 1 ? 0 : 1);
 					SetAlpha(extraBtnRocketBoost.GetComponent<UnityEngine.SpriteRenderer>(), UnityEngine.PlayerPrefs.GetInt("selectedRocketBoost") == 1 ? 1 : .5f);
 				}
+				else pressedBtn = null;
+				// The click sounds for the menu's own buttons, not for the objects of other scripts.
+				if(pressedBtn != null && UnityEngine.PlayerPrefs.GetInt("sfx") == 1) this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(btnPressed, 2);
 			}
 			// Any release puts the pressed sprites back up and forgets the press.
 			playBtn.GetComponent<UnityEngine.SpriteRenderer>().sprite = playBtnUp;

@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Drives the achievements panel: a tap on the panel collider unlocks medals up to shareFBCounter
-/// and saves progress, and it handles the close and share buttons.
+/// Drives the achievements panel: a swipe moves it from medal to medal, a tap on the panel collider
+/// unlocks medals up to shareFBCounter and saves progress, and it handles the close and share buttons.
 /// </summary>
 [System.Serializable]
 public class viewAchievementsColliderScript : MonoBehaviour {
@@ -38,6 +38,7 @@ public class viewAchievementsColliderScript : MonoBehaviour {
     public Sprite FBDown;
 	/// <summary>
 	/// Only the values 1 to 9 have branches; at 0 a tap on the panel collider changes nothing.
+	/// ShowCentredMedal sets it.
 	/// </summary>
 	private int shareFBCounter = 0;
 	public AudioClip btnPressed;
@@ -50,8 +51,61 @@ public class viewAchievementsColliderScript : MonoBehaviour {
 	
 	}
 
+	/// <summary>
+	/// Called by the badge when the panel opens: the first medal in the centre, the medals of the
+	/// achievements reached unlocked (by the rules of the badge and the menu), and its title drawn.
+	/// </summary>
 	public virtual void SetUp () {
-		// filled by the issue "Achievements: the pop-up, the badge and the panel"
+		speed = 10;
+		canMove = false;
+		canAutoRelocate = false;
+		transform.position = new Vector3(0, transform.position.y, transform.position.z);
+		if (PlayerPrefs.GetInt("achievementTime") >= 1) medal01.GetComponent<SpriteRenderer>().sprite = medal01Unlocked;
+		if (PlayerPrefs.GetInt("achievementTime") >= 2) medal02.GetComponent<SpriteRenderer>().sprite = medal02Unlocked;
+		if (PlayerPrefs.GetInt("achievementTime") >= 3) medal03.GetComponent<SpriteRenderer>().sprite = medal03Unlocked;
+		if (PlayerPrefs.GetInt("bonusTap120") >= 1) medal04.GetComponent<SpriteRenderer>().sprite = medal04Unlocked;
+		if (PlayerPrefs.GetInt("achievementHighScore") >= 1) medal05.GetComponent<SpriteRenderer>().sprite = medal05Unlocked;
+		if (PlayerPrefs.GetInt("achievementHighScore") >= 2) medal06.GetComponent<SpriteRenderer>().sprite = medal06Unlocked;
+		if (PlayerPrefs.GetInt("achievementHighScore") >= 3) medal07.GetComponent<SpriteRenderer>().sprite = medal07Unlocked;
+		if (PlayerPrefs.GetInt("unlockAllPowerUps") >= 1) medal08.GetComponent<SpriteRenderer>().sprite = medal08Unlocked;
+		if (PlayerPrefs.GetInt("champion") >= 1) medal09.GetComponent<SpriteRenderer>().sprite = medal09Unlocked;
+		medal01.GetComponent<viewAchievementMedalScript>().SetUp();
+		medal02.GetComponent<viewAchievementMedalScript>().SetUp();
+		medal03.GetComponent<viewAchievementMedalScript>().SetUp();
+		medal04.GetComponent<viewAchievementMedalScript>().SetUp();
+		medal05.GetComponent<viewAchievementMedalScript>().SetUp();
+		medal06.GetComponent<viewAchievementMedalScript>().SetUp();
+		medal07.GetComponent<viewAchievementMedalScript>().SetUp();
+		medal08.GetComponent<viewAchievementMedalScript>().SetUp();
+		medal09.GetComponent<viewAchievementMedalScript>().SetUp();
+		ShowCentredMedal();
+	}
+
+	/// <summary>
+	/// The medal at x 0 sets shareFBCounter (its number, or 0 while it is locked, as a locked one
+	/// has nothing to share) and has the menu draw its title and text.
+	/// </summary>
+	public virtual void ShowCentredMedal () {
+		menuScript menu = Camera.main.GetComponent<menuScript>();
+		shareFBCounter = 1 + (int)((1.25f - transform.position.x) / 2.5f);
+		if (shareFBCounter == 1 && medal01.GetComponent<SpriteRenderer>().sprite == medal01Unlocked) menu.ShowUnlockedTimeExpert();
+		else if (shareFBCounter == 1) { menu.ShowLockedTimeExpert(); shareFBCounter = 0; }
+		else if (shareFBCounter == 2 && medal02.GetComponent<SpriteRenderer>().sprite == medal02Unlocked) menu.ShowUnlockedTimeGenius();
+		else if (shareFBCounter == 2) { menu.ShowLockedTimeGenius(); shareFBCounter = 0; }
+		else if (shareFBCounter == 3 && medal03.GetComponent<SpriteRenderer>().sprite == medal03Unlocked) menu.ShowUnlockedTimeMaster();
+		else if (shareFBCounter == 3) { menu.ShowLockedTimeMaster(); shareFBCounter = 0; }
+		else if (shareFBCounter == 4 && medal04.GetComponent<SpriteRenderer>().sprite == medal04Unlocked) menu.ShowUnlockedFastFingers();
+		else if (shareFBCounter == 4) { menu.ShowLockedFastFingers(); shareFBCounter = 0; }
+		else if (shareFBCounter == 5 && medal05.GetComponent<SpriteRenderer>().sprite == medal05Unlocked) menu.ShowUnlockedTheProdigy();
+		else if (shareFBCounter == 5) { menu.ShowLockedTheProdigy(); shareFBCounter = 0; }
+		else if (shareFBCounter == 6 && medal06.GetComponent<SpriteRenderer>().sprite == medal06Unlocked) menu.ShowUnlockedTheUnbeatable();
+		else if (shareFBCounter == 6) { menu.ShowLockedTheUnbeatable(); shareFBCounter = 0; }
+		else if (shareFBCounter == 7 && medal07.GetComponent<SpriteRenderer>().sprite == medal07Unlocked) menu.ShowUnlockedTheInfallible();
+		else if (shareFBCounter == 7) { menu.ShowLockedTheInfallible(); shareFBCounter = 0; }
+		else if (shareFBCounter == 8 && medal08.GetComponent<SpriteRenderer>().sprite == medal08Unlocked) menu.ShowUnlockedFullForce();
+		else if (shareFBCounter == 8) { menu.ShowLockedFullForce(); shareFBCounter = 0; }
+		else if (shareFBCounter == 9 && medal09.GetComponent<SpriteRenderer>().sprite == medal09Unlocked) menu.ShowUnlockedGrandMaster();
+		else if (shareFBCounter == 9) { menu.ShowLockedGrandMaster(); shareFBCounter = 0; }
 	}
 	
 	// Update is called once per frame
@@ -61,8 +115,27 @@ public class viewAchievementsColliderScript : MonoBehaviour {
 		//*********************************************************************************
 		//Get click or touch position and then store it into the ray variable
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		// After a swipe the panel slides at speed to the medal nearest the centre, from medal01 at
+		// x 0 to medal09 at x -20, and shows it.
+		if (canAutoRelocate) {
+			float target = -2.5f * (int)((1.25f - transform.position.x) / 2.5f);
+			if (target > 0) target = 0;
+			if (target < -20) target = -20;
+			if (transform.position.x < target - speed * Time.deltaTime) transform.Translate(speed * Time.deltaTime, 0, 0);
+			else if (transform.position.x > target + speed * Time.deltaTime) transform.Translate(-speed * Time.deltaTime, 0, 0);
+			else {
+				canAutoRelocate = false;
+				transform.position = new Vector3(target, transform.position.y, transform.position.z);
+				ShowCentredMedal();
+			}
+		}
 //MOUSE DOWN //Android Tapping
 		if(Input.touchCount > 0) {
+                // A finger moving over the panel drags it sideways with the finger.
+                if (Input.GetTouch(0).phase == TouchPhase.Moved && Physics.Raycast(ray, out hit, Mathf.Infinity) && hit.collider.gameObject == viewAchievementCollider) {
+                    canMove = true;
+                    transform.Translate(Input.GetTouch(0).deltaPosition.x * Camera.main.orthographicSize * 2 / Screen.height, 0, 0);
+                }
                 // The pressed look is set on touch begin, and the action only runs on touch end if
                 // that sprite is still shown. This is how a press and release on the same button
                 // is recognised.
@@ -85,7 +158,12 @@ public class viewAchievementsColliderScript : MonoBehaviour {
 
 		//MOUSE UP //Android Tapping
                 if (Input.GetTouch(0).phase == TouchPhase.Ended) {
-        	    	if (Physics.Raycast(ray, out hit, Mathf.Infinity)) {
+                    // The end of a drag is no tap: the panel relocates instead.
+                    if (canMove) {
+                        canMove = false;
+                        canAutoRelocate = true;
+                    }
+        	    	else if (Physics.Raycast(ray, out hit, Mathf.Infinity)) {
     	    			if(hit.collider.gameObject == viewAchievementCollider) {
 							// Each branch unlocks every medal up to the counter's number, so the
 							// sprites stay correct even when earlier medals were never shown in
@@ -445,6 +523,10 @@ public class viewAchievementsColliderScript : MonoBehaviour {
                              // The close button goes back to its up sprite whether or not the
                              // panel was centred.
                              closeBtn.GetComponent<SpriteRenderer>().sprite = FBUp;
+                             // Closing hides the squibbit and the panel, so the badge can open it again.
+                             if (PlayerPrefs.GetInt("sfx") == 1) GetComponent<AudioSource>().PlayOneShot(btnPressed, 2);
+                             squibbitPopUp.GetComponent<squibbitPopUpScript>().Reset();
+                             transform.parent.gameObject.SetActive(false);
                         }
     	                else if(hit.collider.gameObject == shareFBBtn && shareFBBtn.GetComponent<SpriteRenderer>().sprite == FBDown){
                             if (shareFBCounter == 1) {
@@ -477,6 +559,7 @@ public class viewAchievementsColliderScript : MonoBehaviour {
                             // Resets the button after any share, including when the counter
                             // matches no branch.
                             shareFBBtn.GetComponent<SpriteRenderer>().sprite = FBUp;
+                            if (PlayerPrefs.GetInt("sfx") == 1) GetComponent<AudioSource>().PlayOneShot(btnPressed, 2);
                         }
 		            }
                 }

@@ -72,6 +72,7 @@ public static partial class Scenes
         menu.showUnlockedAchievementObj.GetComponent<SpriteRenderer>().enabled = false;
         popUp.showUnlockedSprite = menu.showUnlockedAchievementObj;
         showUnlockedAchievementScript shown = Script<showUnlockedAchievementScript>(menu.showUnlockedAchievementObj);
+        Script<viewAchievementMedalScript>(menu.showUnlockedAchievementObj);
         shown.effect = Obj("effect", 0, 1, -4.6f, menu.showUnlockedAchievementObj);
         shown.orangeEffect = Obj("orangeEffect", 0, 1, -4.6f, menu.showUnlockedAchievementObj);
         shown.orangeEffect.AddComponent<ParticleAnimator>();
@@ -81,9 +82,10 @@ public static partial class Scenes
         shown.purpleEffect.SetActive(false);
         menu.unlockedAchievementBG.SetActive(false);
 
-        // The achievements panel, opened by the badge.
-        menu.viewAchievementBG = Sprite("viewAchievementBG", 0, 0, -4);
+        // The achievements panel, opened by the badge; it covers the menu while it is up.
+        menu.viewAchievementBG = Button("viewAchievementBG", 0, 0, -4, null, 7.5f, 12.8f);
         GameObject panelCollider = Button("viewAchievementBGCollider", 0, 0, -4.2f, menu.viewAchievementBG, 6, 4);
+        panelCollider.AddComponent<AudioSource>();
         viewAchievementsColliderScript panel = Script<viewAchievementsColliderScript>(panelCollider);
         panel.viewAchievementCollider = panelCollider;
         panel.shareFB = shareFB;
@@ -104,7 +106,7 @@ public static partial class Scenes
         panel.medal03Effect = Obj("medal03Effect", 5, 0, -4.5f, medals[2]);
         panel.medal06Effect = Obj("medal06Effect", 12.5f, 0, -4.5f, medals[5]);
         panel.medal09Effect = Obj("medal09Effect", 20, 0, -4.5f, medals[8]);
-        GameObject squibbit = Button("squibbitPopUp", 0, -7, -4.6f);
+        GameObject squibbit = Button("squibbitPopUp", 0, -10, -4.6f);
         squibbit.AddComponent<Animator>();
         squibbitPopUpScript squibbitScript = Script<squibbitPopUpScript>(squibbit);
         squibbitScript.anim = squibbit.GetComponent<Animator>();

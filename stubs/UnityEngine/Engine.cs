@@ -26,6 +26,8 @@ namespace UnityEngine
         public static readonly List<string> events = new List<string>();
         /// <summary>The labels drawn by the last frame's OnGUI.</summary>
         public static readonly List<string> labels = new List<string>();
+        /// <summary>Where each of those labels was drawn, in the same order.</summary>
+        public static readonly List<Rect> labelRects = new List<Rect>();
         /// <summary>The URLs opened, in order.</summary>
         public static readonly List<string> urls = new List<string>();
 
@@ -33,7 +35,7 @@ namespace UnityEngine
         public static void Reset()
         {
             objects.Clear(); toDestroy.Clear(); invokes.Clear(); contacts.Clear();
-            events.Clear(); labels.Clear(); urls.Clear();
+            events.Clear(); labels.Clear(); labelRects.Clear(); urls.Clear();
             pendingScene = null; sceneName = null;
             Time.Reset();
             Input.Clear();
@@ -94,6 +96,7 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Behaviours()) if (b.started && Runs(b)) Call(b, "Update");
             CheckTriggers();
             labels.Clear();
+            labelRects.Clear();
             GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, Vector3.one);
             foreach (MonoBehaviour b in Behaviours()) if (b.started && Runs(b)) Call(b, "OnGUI");
             Input.Clear();

@@ -1,4 +1,5 @@
-// Stand-in for Unity's immediate-mode GUI: labels are recorded for the host to print; nothing is drawn.
+// Stand-in for Unity's immediate-mode GUI: labels are recorded (text for the host to print, and their rects); nothing
+// is drawn.
 namespace UnityEngine
 {
     public class GUIStyleState
@@ -17,7 +18,7 @@ namespace UnityEngine
         public static Matrix4x4 matrix;
         public static Color color = Color.white;
 
-        public static void Label(Rect position, string text, GUIStyle style) { Engine.labels.Add(text); }
+        public static void Label(Rect position, string text, GUIStyle style) { Engine.labels.Add(text); Engine.labelRects.Add(position); }
         public static void DrawTexture(Rect position, Texture image) { }
     }
 }
