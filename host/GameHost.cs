@@ -148,7 +148,8 @@ public class GameHost
                 text.Append("  tappable: ").Append(string.Join(" ", Engine.Tappable())).Append('\n');
         }
         Engine.events.Clear();
-        foreach (string label in Engine.labels) text.Append("label: ").Append(label).Append('\n');
+        for (int i = 0; i < Engine.labels.Count; i++)
+            text.AppendFormat(CultureInfo.InvariantCulture, "label: {0}  @{1},{2}\n", Engine.labels[i], Engine.labelRects[i].x, Engine.labelRects[i].y);
         return text.ToString();
     }
 }

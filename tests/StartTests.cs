@@ -11,7 +11,7 @@ public class StartTests
         Assert.Contains("movie: SplashScreen.mp4\nscene: MenuScene\n", output);
         Assert.Equal("sfx 1\nmusic 1\ntutorial 1\ngameMode 1\nstarCash 50000\ngem 50\n",
             host.Run("prefs sfx music tutorial gameMode starCash gem"));
-        Assert.Contains("label: HIGHSCORE\nlabel: 0\n", output);
+        Assert.Contains("label: HIGHSCORE  @55,760\nlabel: 0  @50,820\n", output);
     }
 
     [Fact]
