@@ -410,7 +410,7 @@ public partial class GameControllerScript : MonoBehaviour
 			
 			// Passing centre snaps both to x = 0. The merged texture and the chosen character's
 			// paw then come forward to z = -3.
-			if(player01.transform.position.x > 0 || !(player02.transform.position.x >= 0))
+			if(player01.transform.position.x >= 0 || !(player02.transform.position.x >= 0))
 			{
 						canMerge = false;
 						Vector3 player01Position = player01.transform.position;
@@ -467,7 +467,7 @@ public partial class GameControllerScript : MonoBehaviour
 			player02.transform.Translate(Vector3.right * (float)30 * Time.deltaTime);
 
 
-			if(player01.transform.position.x < 0 || !(player02.transform.position.x <= 0))
+			if(player01.transform.position.x <= 0 || !(player02.transform.position.x <= 0))
 			{
 				canMerge = false;
 				Vector3 player01Position = player01.transform.position;

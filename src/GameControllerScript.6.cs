@@ -313,9 +313,93 @@ public partial class GameControllerScript : MonoBehaviour
 		obstaclesAvoidedCount++;
 	}
 
-	public virtual void GameOver()
+	public virtual void  GameOver ()
 	{
-		// filled by the issue "Game scene: play, score, pause and game over"
+		// Acts once per death; Start and ResumeGameFromRevive clear the guard.
+		if(gameOverHasBeenCalledOnce == true)
+		{
+			return;
+		}
+		gameOverHasBeenCalledOnce = true;
+
+		//Slow motion for the game-over, blurred while a spare life revives the player
+		Time.timeScale = 0.5f;
+
+		if(life > 1)
+		{
+			MotionBlur motionBlur = (MotionBlur)Camera.main.GetComponent(typeof(MotionBlur));
+			motionBlur.enabled = true;
+			//ResumeGameFromRevive spends the life and lifts the blur
+			Invoke("ResumeGameFromRevive", 1);
+			return;
+		}
+
+		// No life left: the round ends. life 0 also keeps later stars from changing the death sprite.
+		--life;
+		gameOver = true;
+
+		if(PlayerPrefs.GetInt("sfx") == 1)
+		{
+			GetComponent<AudioSource>().PlayOneShot(gameOverSFX, 1);
+		}
+
+		// The final score is the stars' score times the seconds survived, as the table shows them.
+		finalScore = score * Mathf.RoundToInt(showGameTime);
+
+		//Each mode keeps its own records, all three from its best run
+		string mode = "";
+		if(PlayerPrefs.GetInt("gameMode") == 2)
+		{
+			mode = "AllObs";
+		}
+		else if(PlayerPrefs.GetInt("gameMode") == 3)
+		{
+			mode = "AllStars";
+		}
+
+		if(finalScore > PlayerPrefs.GetInt("highScore" + mode))
+		{
+			hasHighScore = true;
+			PlayerPrefs.SetInt("highScore" + mode, finalScore);
+			PlayerPrefs.SetInt("timeHighScore" + mode, Mathf.RoundToInt(showGameTime));
+			PlayerPrefs.SetInt("cashHighScore" + mode, score);
+		}
+
+		//The run's stars are banked
+		PlayerPrefs.SetInt("starCash", PlayerPrefs.GetInt("starCash") + score);
+
+		//Counters that unlock the other modes, each stopping at its threshold; game mode 2 scores by drifting, not by stars
+		if(PlayerPrefs.GetInt("gameMode") != 2)
+		{
+			PlayerPrefs.SetInt("unlockAllObstaclesCount", PlayerPrefs.GetInt("unlockAllObstaclesCount") + score);
+		}
+		if(PlayerPrefs.GetInt("unlockAllObstaclesCount") > 10000)
+		{
+			PlayerPrefs.SetInt("unlockAllObstaclesCount", 10000);
+		}
+		PlayerPrefs.SetInt("unlockAllStarsCount", PlayerPrefs.GetInt("unlockAllStarsCount") + obstaclesAvoidedCount);
+		if(PlayerPrefs.GetInt("unlockAllStarsCount") > 1000)
+		{
+			PlayerPrefs.SetInt("unlockAllStarsCount", 1000);
+		}
+
+		//Champion: 80 seconds or more in Classic Mode with all extreme conditions on
+		if(PlayerPrefs.GetInt("gameMode") == 1 && showGameTime >= 80 && PlayerPrefs.GetInt("selectedSupersonic") == 1 && PlayerPrefs.GetInt("selectedDistortedSpace") == 1 && PlayerPrefs.GetInt("selectedRocketBoost") == 1)
+		{
+			PlayerPrefs.SetInt("champion", 1);
+		}
+
+		// One round in two ends with a gift of 1 to 5 crystals; NoMoreHasGift brings the buttons after it.
+		if(Random.Range(0, 2) == 0)
+		{
+			hasGift = true;
+			showCrystalAmount = Random.Range(1, 6);
+			PlayerPrefs.SetInt("gem", PlayerPrefs.GetInt("gem") + showCrystalAmount);
+		}
+		else
+		{
+			canShowGameOverBtn = true;
+		}
 	}
 
 	public virtual void  GameOverByMeteorite ()

@@ -108,6 +108,7 @@ namespace UnityEngine
     public static class Mathf
     {
         public const float Infinity = float.PositiveInfinity;
+        public static int RoundToInt(float f) { return (int)Math.Round(f); }
     }
 
     public static class Random
