@@ -28,7 +28,8 @@ public static class Play
     public static (string, int)[] Launched(params (string key, int value)[] more)
     {
         return new[] { ("sfx", 1), ("music", 1), ("tutorial", 0), ("tutorialGiveLife", 0), ("gameMode", 1),
-            ("starCash", 50000), ("gem", 50), ("qualitySetting", 1) }.Concat(more).ToArray();
+            ("starCash", 50000), ("gem", 50), ("qualitySetting", 1),
+            ("powerUpDoubleScoreLvl", 1), ("powerUpSpeedBoostLvl", 1), ("powerUpMagnetLvl", 1), ("powerUpScoreMultiplierLvl", 1) }.Concat(more).ToArray();
     }
 
     public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
