@@ -8,11 +8,14 @@ public class AdvertTests
     [Fact]
     public void TheAdvertDrawsLoadingThenTheMenuPaysFiveGemsAndClearsTheAdvertKeys()
     {
-        // The prefs as the game-over screen's earn-crystals button leaves them.
-        GameHost host = Play.Host(Play.Launched(("showAdvertCounter", 0), ("showFullAdvertCounter", 3),
-            ("showFullAdvert", 1), ("hasFullAdvert", 1), ("hasShownFullAdvert", 0)));
-        host.Load("UnityAdsExample");
-        var drawn = new List<string>(Engine.labels);
+        // Three game overs counted: the game-over screen offers the advert.
+        GameHost host = Play.Host(Play.Launched(("showFullAdvertCounter", 3), ("hasFullAdvert", 1)));
+        host.Load("GameScene01");
+        GameTests.ToButtons(host);
+        int gem = Play.Pref("gem");
+        host.Run("tap earnCrystalBtn");
+        Assert.Equal("UnityAdsExample", Engine.sceneName);
+        var drawn = new List<string>();
         while (Engine.sceneName == "UnityAdsExample" && drawn.Count < 1000)
         {
             host.Frames(1);
@@ -21,7 +24,7 @@ public class AdvertTests
         Assert.Equal(new[] { "Loading", "Loading.", "Loading.." }, drawn.Distinct().Take(3));
         Assert.Equal("MenuScene", Engine.sceneName);
         host.Frames(1);
-        Assert.Equal(55, Play.Pref("gem"));
+        Assert.Equal(gem + 5, Play.Pref("gem"));
         Assert.Equal(0, Play.Pref("showFullAdvertCounter"));
         Assert.Equal(0, Play.Pref("showFullAdvert"));
         Assert.Equal(0, Play.Pref("hasShownFullAdvert"));

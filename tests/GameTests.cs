@@ -31,7 +31,7 @@ public class GameTests
     }
 
     /// <summary>Plays on untouched until the game-over buttons come, putting the gift card away if there is one.</summary>
-    static void ToButtons(GameHost host)
+    internal static void ToButtons(GameHost host)
     {
         for (int i = 0; i < 60 && !Live("gameOverMenuHomeBtn"); i++)
         {
