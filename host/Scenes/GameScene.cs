@@ -137,6 +137,7 @@ public static partial class Scenes
         // The tutorial's pictures and tap hint, and the power-up effects: prefabs.
         game.tapTutorialParticleEffect = Engine.Prefab(Sprite("tapTutorialParticleEffect", 0, -3, -2));
         Script<tapTutorialParticleEffectScript>(game.tapTutorialParticleEffect);
+        Script<tutorialArrowScript>(game.tapTutorialParticleEffect);
         game.tutorialPic01 = Engine.Prefab(Sprite("tutorialPic01", 0, 2, -4));
         Script<tutorialPic01Script>(game.tutorialPic01);
         game.tutorialPic02 = Engine.Prefab(Sprite("tutorialPic02", 0, 2, -4));
