@@ -19,10 +19,12 @@ public class MenuTests
 
     static SpriteRenderer Look(string name) { return GameHost.Find(name).GetComponent<SpriteRenderer>(); }
 
-    [Fact]
-    public void PlayThenClassicDrawsTheLoadingWordAndLoadsTheGame()
+    [Theory]
+    [InlineData(0, false)]
+    [InlineData(1, true)]
+    public void PlayThenClassicDrawsTheLoadingWordAndLoadsTheGame(int tutorial, bool tutorialRun)
     {
-        GameHost host = Play.Start(Play.Launched(("gameMode", 2)));
+        GameHost host = Play.Start(Play.Launched(("gameMode", 2), ("tutorial", tutorial), ("tutorialGiveLife", tutorial)));
         host.Run("tap playBtn");
         host.Run("tap classicBtn");
         List<string> seen = LabelsOver(host, 1.2f);
@@ -30,6 +32,9 @@ public class MenuTests
         Assert.Contains("Loading Classic...", seen);
         Assert.Equal("GameScene01", Engine.sceneName);
         Assert.Equal(1, Play.Pref("gameMode"));
+        // A normal run shows its start boosters during the countdown; the tutorial starts its first lesson.
+        Assert.Equal(tutorialRun, LabelsOver(host, 3).Contains("Match the colours!"));
+        Assert.Equal(tutorialRun, GameHost.Find("extraLifeSpriteObj").transform.position.z != -1);
     }
 
     [Theory]
