@@ -142,7 +142,7 @@ public class ShopTests
     }
 
     [Fact]
-    public void ChoosingABoughtEffectAndCollectibleWritesTheirKeys()
+    public void ChoosingABoughtEffectAndCollectibleWritesTheirKeysAndTheNextGameUsesThem()
     {
         GameHost host = Shop(("hasUnlockedPE04", 1), ("hasUnlockedPE02B", 1), ("hasUnlockedPE05C", 1), ("hasUnlockedCollectibleE", 1));
         host.Run("swipe itemsIconCollider -1000");
@@ -162,6 +162,16 @@ public class ShopTests
         Assert.Equal(4, Play.Pref("collectibles"));
         host.Run("tap collectible01");
         Assert.Equal(0, Play.Pref("collectibles"));
+        host.Run("tap collectible02e");
+
+        // The next game: the chosen trails are on, and the stars that fall are the chosen collectibles.
+        host.Load("GameScene01");
+        host.Wait(5.5f);
+        Assert.Equal(new[] { 4 }, Enumerable.Range(1, 5).Where(i => Active("player01Effect" + i)));
+        Assert.DoesNotContain(Enumerable.Range(1, 5), i => Active("player02Effect" + i));
+        Assert.Equal(new[] { 5 }, Enumerable.Range(1, 5).Where(i => Active("mergedEffect" + i)));
+        Assert.True(Active("obstacle01e") || Active("obstacle02e"));
+        Assert.False(Active("obstacle01") || Active("obstacle02"));
     }
 
     [Theory]

@@ -35,6 +35,20 @@ public static partial class Scenes
         game.blueSpritePawForMerged = Sprite("blueSpritePawForMerged", 0, -3, 10);
         game.mergedEffect = Engine.Prefab(Obj("mergedEffect", 0, -3, 4));
 
+        // The trail effects chosen in the shop, off until their script's Start turns on the chosen one.
+        GameObject[] trail = Trail("player01Effect", game.player01);
+        unlockedParticleEffect01Script trail01 = Script<unlockedParticleEffect01Script>(game.player01);
+        trail01.unlockedParticleEffect01 = trail[0]; trail01.unlockedParticleEffect02 = trail[1]; trail01.unlockedParticleEffect03 = trail[2];
+        trail01.unlockedParticleEffect04 = trail[3]; trail01.unlockedParticleEffect05 = trail[4];
+        trail = Trail("player02Effect", game.player02);
+        unlockedParticleEffect02Script trail02 = Script<unlockedParticleEffect02Script>(game.player02);
+        trail02.unlockedParticleEffect01B = trail[0]; trail02.unlockedParticleEffect02B = trail[1]; trail02.unlockedParticleEffect03B = trail[2];
+        trail02.unlockedParticleEffect04B = trail[3]; trail02.unlockedParticleEffect05B = trail[4];
+        trail = Trail("mergedEffect", game.mergedTexture);
+        unlockedParticleEffect03Script trail03 = Script<unlockedParticleEffect03Script>(game.mergedTexture);
+        trail03.unlockedParticleEffect01C = trail[0]; trail03.unlockedParticleEffect02C = trail[1]; trail03.unlockedParticleEffect03C = trail[2];
+        trail03.unlockedParticleEffect04C = trail[3]; trail03.unlockedParticleEffect05C = trail[4];
+
         // Tap areas: either half swaps, the middle strip merges; the split areas wait at z 20 until a merge.
         Area("swapRayCastObjLeft", "swapRayCastObj", -2.125f, 1, 3.25f);
         Area("swapRayCastObjRight", "swapRayCastObj", 2.125f, 1, 3.25f);
@@ -226,7 +240,16 @@ public static partial class Scenes
         return player;
     }
 
-    /// <summary>A tap area as tall as the screen.</summary>
+    /// <summary>The five trail effects of a player, hidden, named NAME1 to NAME5.</summary>
+    static GameObject[] Trail(string name, GameObject player)
+    {
+        var effects = new GameObject[5];
+        for (int i = 0; i < 5; i++)
+            effects[i] = Hidden(Obj(name + (i + 1), player.transform.position.x, player.transform.position.y, player.transform.position.z, player));
+        return effects;
+    }
+
+        /// <summary>A tap area as tall as the screen.</summary>
     static GameObject Area(string name, string tag, float x, float z, float w)
     {
         GameObject o = Obj(name, x, 0, z);
