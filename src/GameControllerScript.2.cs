@@ -1634,28 +1634,28 @@ public partial class GameControllerScript : MonoBehaviour
 		}
 		
 		
-		// Praise words show at exact counts 10, 30, 60 and 100. Each fires only on the frame the
-		// count equals that number.
-		if(bonusGameTapCounter == 10)
+		// Praise words show at exact counts 10, 30, 60 and 100. Each starts once while the count
+		// stays at that number: a word already showing is not started again.
+		if(bonusGameTapCounter == 10 && !bonusGoodSprite.activeSelf)
 		{
 			bonusGoodSprite.SetActive(true);
 			((bonusWordsScript)bonusGoodSprite.GetComponent(typeof(bonusWordsScript))).StartEffect();
 		}
 		
-		if(bonusGameTapCounter == 30)
+		if(bonusGameTapCounter == 30 && !bonusGreatSprite.activeSelf)
 		{
 			bonusGreatSprite.SetActive(true);
 			((bonusWordsScript)bonusGreatSprite.GetComponent(typeof(bonusWordsScript))).StartEffect();
 		}
 		
-		if(bonusGameTapCounter == 60)
+		if(bonusGameTapCounter == 60 && !bonusAwesomeSprite.activeSelf)
 		{
 			bonusAwesomeSprite.SetActive(true);
 			((bonusWordsScript)bonusAwesomeSprite.GetComponent(typeof(bonusWordsScript))).StartEffect();
 		}
 		
 		// Reaching 100 taps sets the bonusTap120 flag once. It is never cleared here.
-		if(bonusGameTapCounter == 100)
+		if(bonusGameTapCounter == 100 && !bonusPerfectSprite.activeSelf)
 		{
 			bonusPerfectSprite.SetActive(true);
 			((bonusWordsScript)bonusPerfectSprite.GetComponent(typeof(bonusWordsScript))).StartEffect();

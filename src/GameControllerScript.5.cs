@@ -181,7 +181,230 @@ public partial class GameControllerScript : MonoBehaviour
     
     public virtual void SpeedUpTime()
     {
-        // filled by the issue "Speed boost, power-ups and start boosters"
+        // A second boost while one runs is ignored, as with x2 and the magnet, so no extra Invoke
+        // calls stack up.
+        if(!(gamePowerUpSpeedUp) && !(gameOver))
+        {
+            if((PlayerPrefs.GetInt("sfx")) == 1)
+            {
+                (((AudioSource)(GetComponent(typeof(AudioSource))) as AudioSource)).PlayOneShot(speedBoostAudio, 0.8f);
+            }
+            // The speed-boost icon takes the first free row below the life buff, one row lower
+            // for each of x2 and magnet that is active. Without the life buff, counting starts
+            // from 5.
+            if(gamePowerUpLife)
+            {
+                if(!(doubleScore) && !(gamePowerUpMagnet))
+                {
+                    float a;
+                    Vector3 b;
+                    a = -5;
+                    b = (speedBoostBuffIcon.transform.position);
+                    b.z = a;
+                    (speedBoostBuffIcon.transform.position) = b;
+                    float c;
+                    Vector3 d;
+                    c = 4.3f;
+                    d = (speedBoostBuffIcon.transform.position);
+                    d.y = c;
+                    (speedBoostBuffIcon.transform.position) = d;
+                }
+                else
+                {
+                    if((doubleScore && !(gamePowerUpMagnet)) || (!(doubleScore) && gamePowerUpMagnet))
+                    {
+                        float e;
+                        Vector3 f;
+                        e = -5;
+                        f = (speedBoostBuffIcon.transform.position);
+                        f.z = e;
+                        (speedBoostBuffIcon.transform.position) = f;
+                        float g;
+                        Vector3 h;
+                        g = 3.6f;
+                        h = (speedBoostBuffIcon.transform.position);
+                        h.y = g;
+                        (speedBoostBuffIcon.transform.position) = h;
+                    }
+                    else
+                    {
+                        if(doubleScore && gamePowerUpMagnet)
+                        {
+                            float i;
+                            Vector3 j;
+                            i = -5;
+                            j = (speedBoostBuffIcon.transform.position);
+                            j.z = i;
+                            (speedBoostBuffIcon.transform.position) = j;
+                            float k;
+                            Vector3 l;
+                            k = 2.9f;
+                            l = (speedBoostBuffIcon.transform.position);
+                            l.y = k;
+                            (speedBoostBuffIcon.transform.position) = l;
+                        }
+                    }
+                }
+            }
+            else
+            {
+                if(!(doubleScore) && !(gamePowerUpMagnet))
+                {
+                    float m;
+                    Vector3 n;
+                    m = -5;
+                    n = (speedBoostBuffIcon.transform.position);
+                    n.z = m;
+                    (speedBoostBuffIcon.transform.position) = n;
+                    float o;
+                    Vector3 p;
+                    o = 5;
+                    p = (speedBoostBuffIcon.transform.position);
+                    p.y = o;
+                    (speedBoostBuffIcon.transform.position) = p;
+                }
+                else
+                {
+                    if((doubleScore && !(gamePowerUpMagnet)) || (!(doubleScore) && gamePowerUpMagnet))
+                    {
+                        float q;
+                        Vector3 r;
+                        q = -5;
+                        r = (speedBoostBuffIcon.transform.position);
+                        r.z = q;
+                        (speedBoostBuffIcon.transform.position) = r;
+                        float s;
+                        Vector3 t;
+                        s = 4.3f;
+                        t = (speedBoostBuffIcon.transform.position);
+                        t.y = s;
+                        (speedBoostBuffIcon.transform.position) = t;
+                    }
+                    else
+                    {
+                        if(doubleScore && gamePowerUpMagnet)
+                        {
+                            float u;
+                            Vector3 v;
+                            u = -5;
+                            v = (speedBoostBuffIcon.transform.position);
+                            v.z = u;
+                            (speedBoostBuffIcon.transform.position) = v;
+                            float w;
+                            Vector3 x;
+                            w = 3.6f;
+                            x = (speedBoostBuffIcon.transform.position);
+                            x.y = w;
+                            (speedBoostBuffIcon.transform.position) = x;
+                        }
+                    }
+                }
+            }
+            // RegainNormalTime hides the icon by turning it off, so it is turned on again here.
+            (speedBoostBuffIcon.transform.gameObject).SetActive(true);
+            UnityEngine.Object.Instantiate(boostPowerUpParticleEffect, new Vector3((boostPowerUpParticleEffect.transform.position.x), (boostPowerUpParticleEffect.transform.position.y), (boostPowerUpParticleEffect.transform.position.z)), boostPowerUpParticleEffect.transform.rotation);
+            // The shield stays in place while the boost runs and catches what reaches it.
+            UnityEngine.Object.Instantiate(protectionLayer, new Vector3((protectionLayer.transform.position.x), (protectionLayer.transform.position.y), (protectionLayer.transform.position.z)), protectionLayer.transform.rotation);
+            gamePowerUpSpeedUp = true;
+            // Everything falls five times faster, so spawns come faster too; the time bands in
+            // Update leave the rate alone until RegainNormalTime sets it back by gameTime.
+            spawnObstacleRateIsNormal = false;
+            spawnRate = ((float)0.2);
+            ((particleEffect05Script)(pe05.GetComponent(typeof(particleEffect05Script))) as particleEffect05Script).MoveUp();
+            ((particleEffect05Script)(pe05B.GetComponent(typeof(particleEffect05Script))) as particleEffect05Script).MoveUp();
+            ((particleEffect05CScript)(pe05C.GetComponent(typeof(particleEffect05CScript))) as particleEffect05CScript).MoveUp();
+            ((playerSpriteScript)(player01Sprite.GetComponent(typeof(playerSpriteScript))) as playerSpriteScript).SpeedBoostFunctionTrue();
+            ((playerSpriteScript)(player02Sprite.GetComponent(typeof(playerSpriteScript))) as playerSpriteScript).SpeedBoostFunctionTrue();
+            ((playerMergedSpriteScript)(playerMergedSprite.GetComponent(typeof(playerMergedSpriteScript))) as playerMergedSpriteScript).SpeedBoostFunctionTrue();
+            // The bonus swap round opens: every swap tap counts until RegainNormalTime02 closes
+            // it. The sprite and text faded out at the end of the last round, and the hand hint
+            // was put away at 5 taps, so all three come back.
+            hasBoostMiniGame = true;
+            canTapForMiniGame = true;
+            bonusGameTapCounter = 0;
+            Color y;
+            y = ((SpriteRenderer)(bonusSprite.GetComponent(typeof(SpriteRenderer))) as SpriteRenderer).color;
+            y.a = 1;
+            ((SpriteRenderer)(bonusSprite.GetComponent(typeof(SpriteRenderer))) as SpriteRenderer).color = y;
+            Color z;
+            z = guiStyleBonusGame02.normal.textColor;
+            z.a = 1;
+            guiStyleBonusGame02.normal.textColor = z;
+            float aa;
+            Vector3 ab;
+            aa = -5;
+            ab = (handSprite.transform.position);
+            ab.z = aa;
+            (handSprite.transform.position) = ab;
+            (handSprite).SetActive(true);
+            // Only levels 1 to 5 schedule RegainNormalTime. Any other value leaves the boost on
+            // with no timed end from here.
+            if((PlayerPrefs.GetInt("powerUpSpeedBoostLvl")) == 1)
+            {
+                // The boost lasts 6 + 2 × level seconds (level 1 = 8 s, level 5 = 16 s), as the
+                // magnet does. Six toggles blink the icon during the last 3 s, and RegainNormalTime
+                // hides it.
+                Invoke("FlashSpeedBoost", ((float)5));
+                Invoke("FlashSpeedBoost", ((float)5.5));
+                Invoke("FlashSpeedBoost", ((float)6));
+                Invoke("FlashSpeedBoost", ((float)6.5));
+                Invoke("FlashSpeedBoost", ((float)7));
+                Invoke("FlashSpeedBoost", ((float)7.5));
+                Invoke("RegainNormalTime", ((float)8));
+            }
+            else
+            {
+                if((PlayerPrefs.GetInt("powerUpSpeedBoostLvl")) == 2)
+                {
+                    Invoke("FlashSpeedBoost", ((float)7));
+                    Invoke("FlashSpeedBoost", ((float)7.5));
+                    Invoke("FlashSpeedBoost", ((float)8));
+                    Invoke("FlashSpeedBoost", ((float)8.5));
+                    Invoke("FlashSpeedBoost", ((float)9));
+                    Invoke("FlashSpeedBoost", ((float)9.5));
+                    Invoke("RegainNormalTime", ((float)10));
+                }
+                else
+                {
+                    if((PlayerPrefs.GetInt("powerUpSpeedBoostLvl")) == 3)
+                    {
+                        Invoke("FlashSpeedBoost", ((float)9));
+                        Invoke("FlashSpeedBoost", ((float)9.5));
+                        Invoke("FlashSpeedBoost", ((float)10));
+                        Invoke("FlashSpeedBoost", ((float)10.5));
+                        Invoke("FlashSpeedBoost", ((float)11));
+                        Invoke("FlashSpeedBoost", ((float)11.5));
+                        Invoke("RegainNormalTime", ((float)12));
+                    }
+                    else
+                    {
+                        if((PlayerPrefs.GetInt("powerUpSpeedBoostLvl")) == 4)
+                        {
+                            Invoke("FlashSpeedBoost", ((float)11));
+                            Invoke("FlashSpeedBoost", ((float)11.5));
+                            Invoke("FlashSpeedBoost", ((float)12));
+                            Invoke("FlashSpeedBoost", ((float)12.5));
+                            Invoke("FlashSpeedBoost", ((float)13));
+                            Invoke("FlashSpeedBoost", ((float)13.5));
+                            Invoke("RegainNormalTime", ((float)14));
+                        }
+                        else
+                        {
+                            if((PlayerPrefs.GetInt("powerUpSpeedBoostLvl")) == 5)
+                            {
+                                Invoke("FlashSpeedBoost", ((float)13));
+                                Invoke("FlashSpeedBoost", ((float)13.5));
+                                Invoke("FlashSpeedBoost", ((float)14));
+                                Invoke("FlashSpeedBoost", ((float)14.5));
+                                Invoke("FlashSpeedBoost", ((float)15));
+                                Invoke("FlashSpeedBoost", ((float)15.5));
+                                Invoke("RegainNormalTime", ((float)16));
+                            }
+                        }
+                    }
+                }
+            }
+        }
     }
 
     public virtual void DoubleScore()
@@ -793,6 +1016,19 @@ public partial class GameControllerScript : MonoBehaviour
         }
         // The second stage of returning to normal time follows after 2 s of scaled time.
         Invoke("RegainNormalTime02", ((float)2));
+    }
+    
+    public virtual void RegainNormalTime02()
+    {
+        gamePowerUpSpeedUp = false;
+        // The bonus round closes: taps stop counting, the sprite and text fade out and the ending
+        // effect shows. The payout follows, then the reset, which clears the tap counter that the
+        // payout reads.
+        canTapForMiniGame = false;
+        canRemoveBonusSprite = true;
+        (bonusEndingPE).SetActive(true);
+        Invoke("RegainNormalTime03", ((float)1));
+        Invoke("RegainNormalTime04", ((float)4));
     }
     
     public virtual void RegainNormalTime03()

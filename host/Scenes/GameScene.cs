@@ -115,7 +115,7 @@ public static partial class Scenes
         game.pe05C = Obj("pe05C", 0, -7, 4);
         Script<particleEffect05CScript>(game.pe05C);
         game.bonusSprite = Hidden(Sprite("bonusSprite", 0, 2, -4));
-        game.handSprite = Sprite("handSprite", 0, 1, -4.1f, game.bonusSprite);
+        game.handSprite = Sprite("handSprite", 0, 1, -5, game.bonusSprite);
         game.bonusPE = Hidden(Obj("bonusPE", 0, 2, -4));
         game.bonusPE02 = Hidden(Obj("bonusPE02", 0, 2, -4));
         game.bonusEndingPE = Hidden(Obj("bonusEndingPE", 0, 4, -4));
@@ -157,7 +157,9 @@ public static partial class Scenes
         game.magnetParticleEffect02.AddComponent<ParticleAnimator>();
         Script<magnetParticleEffect02Script>(game.magnetParticleEffect02);
         Engine.Prefab(game.magnetParticleEffect02);
+        // The shield, turned upside down so that, once the boost is over, its script's upward step carries it down and away.
         game.protectionLayer = Obj("protectionLayer", 0, -3, 5);
+        game.protectionLayer.transform.rotation = Quaternion.Euler(0, 0, 180);
         game.protectionLayer.tag = "protectionLayer";
         Box(game.protectionLayer, 7.5f, 1.2f, true);
         Script<protectionLayerScript>(game.protectionLayer);
@@ -256,6 +258,7 @@ public static partial class Scenes
     static GameObject BonusWord(string name)
     {
         GameObject o = Sprite(name, 0, 2, -4.2f);
+        o.AddComponent<AudioSource>();
         Script<bonusWordsScript>(o);
         return Hidden(o);
     }
