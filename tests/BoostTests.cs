@@ -120,6 +120,7 @@ public class BoostTests
         Assert.Empty(Engine.FindLive("blockage"));
         Assert.True(Play.Drawn("SWAPS: 0"));
         Assert.Equal(1, GameHost.Find("bonusSprite").GetComponent<SpriteRenderer>().color.a);
+        Assert.Equal(-5, At("handSprite").z);
         // Each word went back as it was.
         Assert.All(words, w => Assert.Equal((false, 1f), (w.activeSelf, w.transform.localScale.x)));
 
