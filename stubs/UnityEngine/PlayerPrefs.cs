@@ -15,7 +15,6 @@ namespace UnityEngine
         public static int GetInt(string key, int defaultValue) { return values.TryGetValue(key, out int v) ? v : defaultValue; }
         public static void SetInt(string key, int value) { values[key] = value; }
         public static bool HasKey(string key) { return values.ContainsKey(key); }
-        public static void DeleteAll() { values.Clear(); }
         public static IEnumerable<string> Keys { get { return values.Keys.ToList(); } }
 
         /// <summary>Reads the values from the file (none if it is missing); later saves go to it.</summary>
