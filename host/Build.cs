@@ -28,6 +28,13 @@ public static class Build
         return o;
     }
 
+    /// <summary>Makes the object start inactive.</summary>
+    public static GameObject Hidden(GameObject o)
+    {
+        o.SetActive(false);
+        return o;
+    }
+
     public static Collider Box(GameObject o, float w, float h, bool trigger = false)
     {
         var c = o.AddComponent<Collider>();

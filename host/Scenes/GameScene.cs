@@ -266,12 +266,6 @@ public static partial class Scenes
         return o;
     }
 
-    static GameObject Hidden(GameObject o)
-    {
-        o.SetActive(false);
-        return o;
-    }
-
     static GameObject Crystal(string name, GameObject card)
     {
         GameObject o = Sprite(name, 0, -3, 19.8f, card);

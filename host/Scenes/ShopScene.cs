@@ -12,8 +12,8 @@ public static partial class Scenes
         camera.AddComponent<AudioSource>();
         mainShopScript shop = Script<mainShopScript>(camera);
         shop.sceneFader = Fader();
-        shop.directionalLight = Hidden("directionalLight");
-        shop.bgOverlay = Hidden("bgOverlay");
+        shop.directionalLight = Hidden(Sprite("directionalLight"));
+        shop.bgOverlay = Hidden(Sprite("bgOverlay"));
         shop.homeBtn = Button("homeBtn", -3, 5.5f);
         shop.homeBtn.tag = "shopMenuHomeBtn";
 
@@ -104,40 +104,32 @@ public static partial class Scenes
         card.transform.localScale = new Vector3(0, 0, 1);
         cardFlipScript flip = Script<cardFlipScript>(card);
         flip.gameController = camera;
-        flip.darkBG = Hidden("darkBG", 0, 0, -4);
-        flip.cardEffect = Hidden("cardEffect", 0, -1.5f, -5.5f, card);
-        flip.cardEffect02 = Hidden("cardEffect02", 0, -1.5f, -5.5f, card);
+        flip.darkBG = Hidden(Sprite("darkBG", 0, 0, -4));
+        flip.cardEffect = Hidden(Sprite("cardEffect", 0, -1.5f, -5.5f, card));
+        flip.cardEffect02 = Hidden(Sprite("cardEffect02", 0, -1.5f, -5.5f, card));
         shop.card = move.card = card;
-        shop.cardFlipPE01 = Hidden("cardFlipPE01", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE01B = Hidden("cardFlipPE01B", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE01C = Hidden("cardFlipPE01C", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE02 = Hidden("cardFlipPE02", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE02B = Hidden("cardFlipPE02B", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE02C = Hidden("cardFlipPE02C", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE03 = Hidden("cardFlipPE03", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE03B = Hidden("cardFlipPE03B", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE03C = Hidden("cardFlipPE03C", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE04 = Hidden("cardFlipPE04", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE04B = Hidden("cardFlipPE04B", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE04C = Hidden("cardFlipPE04C", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE05 = Hidden("cardFlipPE05", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE05B = Hidden("cardFlipPE05B", 0, -1.5f, -5.5f, card);
-        shop.cardFlipPE05C = Hidden("cardFlipPE05C", 0, -1.5f, -5.5f, card);
-        shop.unlockedCollectible01b = Hidden("unlockedCollectible01b", -1, -1.5f, -5.5f, card);
-        shop.unlockedCollectble02b = Hidden("unlockedCollectble02b", 1, -1.5f, -5.5f, card);
-        shop.unlockedCollectible01c = Hidden("unlockedCollectible01c", -1, -1.5f, -5.5f, card);
-        shop.unlockedCollectble02c = Hidden("unlockedCollectble02c", 1, -1.5f, -5.5f, card);
-        shop.unlockedCollectible01d = Hidden("unlockedCollectible01d", -1, -1.5f, -5.5f, card);
-        shop.unlockedCollectble02d = Hidden("unlockedCollectble02d", 1, -1.5f, -5.5f, card);
-        shop.unlockedCollectible01e = Hidden("unlockedCollectible01e", -1, -1.5f, -5.5f, card);
-        shop.unlockedCollectble02e = Hidden("unlockedCollectble02e", 1, -1.5f, -5.5f, card);
-
-        // A sprite that starts inactive.
-        static GameObject Hidden(string name, float x = 0, float y = 0, float z = 0, GameObject parent = null)
-        {
-            GameObject o = Sprite(name, x, y, z, parent);
-            o.SetActive(false);
-            return o;
-        }
+        shop.cardFlipPE01 = Hidden(Sprite("cardFlipPE01", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE01B = Hidden(Sprite("cardFlipPE01B", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE01C = Hidden(Sprite("cardFlipPE01C", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE02 = Hidden(Sprite("cardFlipPE02", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE02B = Hidden(Sprite("cardFlipPE02B", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE02C = Hidden(Sprite("cardFlipPE02C", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE03 = Hidden(Sprite("cardFlipPE03", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE03B = Hidden(Sprite("cardFlipPE03B", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE03C = Hidden(Sprite("cardFlipPE03C", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE04 = Hidden(Sprite("cardFlipPE04", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE04B = Hidden(Sprite("cardFlipPE04B", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE04C = Hidden(Sprite("cardFlipPE04C", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE05 = Hidden(Sprite("cardFlipPE05", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE05B = Hidden(Sprite("cardFlipPE05B", 0, -1.5f, -5.5f, card));
+        shop.cardFlipPE05C = Hidden(Sprite("cardFlipPE05C", 0, -1.5f, -5.5f, card));
+        shop.unlockedCollectible01b = Hidden(Sprite("unlockedCollectible01b", -1, -1.5f, -5.5f, card));
+        shop.unlockedCollectble02b = Hidden(Sprite("unlockedCollectble02b", 1, -1.5f, -5.5f, card));
+        shop.unlockedCollectible01c = Hidden(Sprite("unlockedCollectible01c", -1, -1.5f, -5.5f, card));
+        shop.unlockedCollectble02c = Hidden(Sprite("unlockedCollectble02c", 1, -1.5f, -5.5f, card));
+        shop.unlockedCollectible01d = Hidden(Sprite("unlockedCollectible01d", -1, -1.5f, -5.5f, card));
+        shop.unlockedCollectble02d = Hidden(Sprite("unlockedCollectble02d", 1, -1.5f, -5.5f, card));
+        shop.unlockedCollectible01e = Hidden(Sprite("unlockedCollectible01e", -1, -1.5f, -5.5f, card));
+        shop.unlockedCollectble02e = Hidden(Sprite("unlockedCollectble02e", 1, -1.5f, -5.5f, card));
     }
 }
