@@ -64,13 +64,13 @@ namespace UnityEngine
         /// <summary>The live scene objects of that name.</summary>
         public static List<GameObject> FindLive(string name)
         {
-            return objects.Where(o => o.inScene && o.name == name && o.activeInHierarchy).ToList();
+            return objects.Where(o => o.live && o.name == name).ToList();
         }
 
         /// <summary>The names of the live objects that carry an enabled collider, which a tap can hit.</summary>
         public static IEnumerable<string> Tappable()
         {
-            return objects.Where(o => o.inScene && o.activeInHierarchy && o.components.OfType<Collider>().Any(c => c.enabled))
+            return objects.Where(o => o.live && o.components.OfType<Collider>().Any(c => c.enabled))
                 .Select(o => o.name).Distinct();
         }
 
@@ -108,10 +108,10 @@ namespace UnityEngine
 
         static IEnumerable<MonoBehaviour> Behaviours()
         {
-            return objects.Where(o => o.inScene && o.activeInHierarchy).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+            return objects.Where(o => o.live).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
         }
 
-        static bool Runs(MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject.inScene && b.gameObject.activeInHierarchy; }
+        static bool Runs(MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject.live; }
 
         static MethodInfo Find(Type type, string name)
         {
@@ -141,7 +141,7 @@ namespace UnityEngine
         /// <summary>Calls Awake on the scripts of a live object and its live children that have not had it.</summary>
         internal static void Wake(GameObject o)
         {
-            if (building || !o.inScene || !o.activeInHierarchy) return;
+            if (building || !o.live) return;
             foreach (Component c in o.components.ToList()) Awake(c);
             foreach (Transform child in o.transform) Wake(child.gameObject);
         }
@@ -178,7 +178,7 @@ namespace UnityEngine
 
         static void CheckTriggers()
         {
-            List<Collider> live = objects.Where(o => o.inScene && o.activeInHierarchy)
+            List<Collider> live = objects.Where(o => o.live)
                 .SelectMany(o => o.components.OfType<Collider>()).Where(c => c.enabled).ToList();
             var bounds = live.Select(c => c.Bounds()).ToList();
             var now = new HashSet<(Collider, Collider)>();

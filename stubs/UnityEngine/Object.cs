@@ -60,6 +60,8 @@ namespace UnityEngine
         }
 
         public bool activeSelf { get { return activeSelfValue; } }
+        /// <summary>In the scene (not a prefab) and active with its parents: its scripts run.</summary>
+        internal bool live { get { return inScene && activeInHierarchy; } }
         public bool activeInHierarchy
         {
             get { return activeSelfValue && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
@@ -77,7 +79,7 @@ namespace UnityEngine
             var component = (Component)Activator.CreateInstance(type);
             component.gameObject = this;
             components.Add(component);
-            if (inScene && activeInHierarchy) Engine.Awake(component);
+            if (live) Engine.Awake(component);
             return component;
         }
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -90,7 +92,7 @@ namespace UnityEngine
 
         public static GameObject Find(string name)
         {
-            return Engine.objects.FirstOrDefault(o => o.inScene && o.name == name && o.activeInHierarchy);
+            return Engine.FindLive(name).FirstOrDefault();
         }
     }
 

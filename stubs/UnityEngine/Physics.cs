@@ -38,7 +38,7 @@ namespace UnityEngine
         {
             get
             {
-                return Engine.objects.Where(o => o.inScene && o.tag == "MainCamera" && o.activeInHierarchy)
+                return Engine.objects.Where(o => o.live && o.tag == "MainCamera")
                     .Select(o => o.GetComponent<Camera>()).FirstOrDefault(c => c != null);
             }
         }
@@ -70,7 +70,7 @@ namespace UnityEngine
             hitInfo = new RaycastHit();
             Collider best = null;
             float bestZ = float.PositiveInfinity;
-            foreach (GameObject o in Engine.objects.Where(o => o.inScene && o.activeInHierarchy && (layerMask & (1 << o.layer)) != 0))
+            foreach (GameObject o in Engine.objects.Where(o => o.live && (layerMask & (1 << o.layer)) != 0))
                 foreach (Collider c in o.components.OfType<Collider>().Where(c => c.enabled && !c.destroyed))
                 {
                     var (min, max) = c.Bounds();
