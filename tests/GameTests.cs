@@ -10,7 +10,7 @@ public class GameTests
 {
     static GameHost Game(params (string key, int value)[] more)
     {
-        GameHost host = Play.Host(Play.Launched(new[] { ("powerUpScoreMultiplierLvl", 1) }.Concat(more).ToArray()));
+        GameHost host = Play.Host(Play.Launched(more));
         host.Load("GameScene01");
         return host;
     }

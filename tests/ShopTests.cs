@@ -4,11 +4,10 @@ using Xunit;
 
 public class ShopTests
 {
-    /// <summary>The shop, loaded on a launched game's prefs with every power-up at level 1 and the keys given.</summary>
+    /// <summary>The shop, loaded on a launched game's prefs (every power-up at level 1) and the keys given.</summary>
     static GameHost Shop(params (string key, int value)[] more)
     {
-        GameHost host = Play.Host(Play.Launched(new[] { ("powerUpDoubleScoreLvl", 1), ("powerUpMagnetLvl", 1),
-            ("powerUpSpeedBoostLvl", 1), ("powerUpScoreMultiplierLvl", 1) }.Concat(more).ToArray()));
+        GameHost host = Play.Host(Play.Launched(more));
         host.Load("ShopScene");
         return host;
     }
