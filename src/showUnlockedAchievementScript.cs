@@ -23,6 +23,27 @@ public class showUnlockedAchievementScript : MonoBehaviour
 	  canShowPurpleEffect = false;
 	 }
 
+	 /// <summary>
+	 /// Shows each effect once its flag is set: the effect, with its sound, as the pop-up opens, and
+	 /// the orange or purple effect of a top medal. The growth itself is viewAchievementMedalScript's.
+	 /// </summary>
+	 public void Update ()
+	 {
+	  if (canIncreaseSize) {
+	   canIncreaseSize = false;
+	   effect.SetActive(true);
+	   if (PlayerPrefs.GetInt("sfx") == 1) GetComponent<AudioSource>().PlayOneShot(effectSFX);
+	  }
+	  if (canShowOrangeEffect) {
+	   canShowOrangeEffect = false;
+	   orangeEffect.SetActive(true);
+	  }
+	  if (canShowPurpleEffect) {
+	   canShowPurpleEffect = false;
+	   purpleEffect.SetActive(true);
+	  }
+	 }
+
 	 public void IncreaseSize (){
 	  canIncreaseSize = true;
 	 }

@@ -17,6 +17,14 @@ public class AchievementTests
         return host;
     }
 
+    /// <summary>A launched game started with the extra prefs given as "key value key value ...".</summary>
+    static GameHost Launched(string prefs)
+    {
+        string[] words = prefs.Split(' ');
+        return Play.Start(Play.Launched(Enumerable.Range(0, words.Length / 2)
+            .Select(i => (words[2 * i], int.Parse(words[2 * i + 1]))).ToArray()));
+    }
+
     [Theory]
     [InlineData("TIME EXPERT", "You have achieved 150 seconds or more in Classic Mode!", "timeHighScore 150")]
     [InlineData("THE PRODIGY", "You have achieved a total score of 100,000 or more in Classic Mode!", "highScore 100000")]
@@ -24,11 +32,12 @@ public class AchievementTests
         "powerUpDoubleScoreLvl 5 powerUpSpeedBoostLvl 5 powerUpMagnetLvl 5 powerUpScoreMultiplierLvl 5")]
     public void ANewAchievementPopsUpSharesAndShowsOnlyOnce(string title, string text, string prefs)
     {
-        string[] words = prefs.Split(' ');
-        GameHost host = Play.Start(Play.Launched(Enumerable.Range(0, words.Length / 2)
-            .Select(i => (words[2 * i], int.Parse(words[2 * i + 1]))).ToArray()));
+        GameHost host = Launched(prefs);
         Assert.True(Play.Drawn(title) && Play.Drawn(text));
         host.Wait(0.5f);
+        Assert.Single(Engine.FindLive("effect"));
+        Assert.Equal("effectSFX", GameHost.Find("showUnlockedAchievementObj").GetComponent<AudioSource>().played.Single().name);
+        Assert.Empty(Engine.FindLive("orangeEffect").Concat(Engine.FindLive("purpleEffect")));
         host.Run("tap shareFBBtn");
         Assert.Single(Engine.urls);
         Assert.StartsWith("https://mobile.facebook.com/dialog/feed?", Engine.urls[0]);
@@ -41,6 +50,17 @@ public class AchievementTests
         Assert.True(Play.Drawn("HIGHSCORE"));
     }
 
+    [Theory]
+    [InlineData("MASTER OF TIME", "orangeEffect", "timeHighScore 520 achievementTime 2 showUnlockedAchievementTime 2")]
+    [InlineData("GRANDMASTER", "purpleEffect", "champion 1")]
+    public void ATopAchievementPopsUpWithItsOwnEffect(string title, string shown, string prefs)
+    {
+        GameHost host = Launched(prefs);
+        host.Wait(0.2f);
+        Assert.True(Play.Drawn(title));
+        Assert.Equal(new[] { "effect", shown }, new[] { "effect", "orangeEffect", "purpleEffect" }.Where(e => Engine.FindLive(e).Any()));
+    }
+
     [Fact]
     public void TheBadgeOpensThePanelWhereASwipeCentresAnotherMedalToShareAndCloseHidesIt()
     {
@@ -48,6 +68,11 @@ public class AchievementTests
         Assert.Equal(new[] { "medal01Unlocked", "none", "none", "none", "medal05Unlocked", "none", "none", "none", "none" },
             Enumerable.Range(1, 9).Select(i => Sprite("medal0" + i)));
         Assert.True(Play.Drawn("TIME EXPERT"));
+        host.Run("tap viewAchievementBGCollider");
+        host.Run("tap viewAchievementBGCollider");
+        Assert.Empty(Engine.urls);
+        Assert.Equal("none", Sprite("medal02"));
+        Assert.False(PlayerPrefs.HasKey("SavedAchievement"));
 
         host.Run("swipe viewAchievementBGCollider -200");
         host.Wait(0.5f);

@@ -7,6 +7,16 @@ public static partial class Scenes
 {
     static void Menu()
     {
+        // The pop-up's medal stands on its own, its renderer off until the menu shows it. It is built
+        // first, so its Start, which clears its flags, runs before menuScript.Start raises them.
+        GameObject shownMedal = Sprite("showUnlockedAchievementObj", 0, 1, -4.5f);
+        shownMedal.GetComponent<SpriteRenderer>().enabled = false;
+        shownMedal.AddComponent<AudioSource>();
+        showUnlockedAchievementScript shown = Script<showUnlockedAchievementScript>(shownMedal);
+        Script<viewAchievementMedalScript>(shownMedal);
+        shown.effect = Hidden(Obj("effect", 0, 1, -4.6f, shownMedal));
+        shown.orangeEffect = Hidden(Obj("orangeEffect", 0, 1, -4.6f, shownMedal));
+        shown.purpleEffect = Hidden(Obj("purpleEffect", 0, 1, -4.6f, shownMedal));
         GameObject camera = Build.Camera();
         camera.AddComponent<AudioSource>();
         menuScript menu = Script<menuScript>(camera);
@@ -68,18 +78,8 @@ public static partial class Scenes
         unlockAchievementBGScript popUp = Script<unlockAchievementBGScript>(menu.unlockedAchievementBG);
         popUp.shareFBObj = shareFB;
         popUp.shareFBBtn = Button("shareFBBtn", 0, -4.5f, -4.5f, menu.unlockedAchievementBG);
-        menu.showUnlockedAchievementObj = Sprite("showUnlockedAchievementObj", 0, 1, -4.5f, menu.unlockedAchievementBG);
-        menu.showUnlockedAchievementObj.GetComponent<SpriteRenderer>().enabled = false;
-        popUp.showUnlockedSprite = menu.showUnlockedAchievementObj;
-        showUnlockedAchievementScript shown = Script<showUnlockedAchievementScript>(menu.showUnlockedAchievementObj);
-        Script<viewAchievementMedalScript>(menu.showUnlockedAchievementObj);
-        shown.effect = Obj("effect", 0, 1, -4.6f, menu.showUnlockedAchievementObj);
-        shown.orangeEffect = Obj("orangeEffect", 0, 1, -4.6f, menu.showUnlockedAchievementObj);
-        shown.orangeEffect.AddComponent<ParticleAnimator>();
-        shown.orangeEffect.SetActive(false);
-        shown.purpleEffect = Obj("purpleEffect", 0, 1, -4.6f, menu.showUnlockedAchievementObj);
-        shown.purpleEffect.AddComponent<ParticleAnimator>();
-        shown.purpleEffect.SetActive(false);
+        menu.showUnlockedAchievementObj = shownMedal;
+        popUp.showUnlockedSprite = shownMedal;
         menu.unlockedAchievementBG.SetActive(false);
 
         // The achievements panel, opened by the badge; it covers the menu while it is up.
