@@ -96,9 +96,11 @@ public class GameHost
     {
         GameObject o = Find(name);
         var sprite = o.GetComponent<SpriteRenderer>();
-        return string.Format(CultureInfo.InvariantCulture, "{0}: position {1} scale {2} active {3} sprite {4} alpha {5:0.##}\n",
+        var audio = o.GetComponent<AudioSource>();
+        return string.Format(CultureInfo.InvariantCulture, "{0}: position {1} scale {2} active {3} sprite {4} alpha {5:0.##}{6}\n",
             name, o.transform.position, o.transform.localScale, o.activeInHierarchy,
-            sprite != null && sprite.sprite ? sprite.sprite.name : "none", sprite != null ? sprite.color.a : 1);
+            sprite != null && sprite.sprite ? sprite.sprite.name : "none", sprite != null ? sprite.color.a : 1,
+            audio != null ? string.Format(CultureInfo.InvariantCulture, " volume {0:0.00}", audio.volume) : "");
     }
 
     public static string Prefs(IEnumerable<string> keys)

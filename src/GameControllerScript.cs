@@ -317,10 +317,11 @@ public partial class GameControllerScript : MonoBehaviour
         blockageWasJustHere = false;
         powerUpWasJustHere = false;
         powerUpCooldownTrigger = false;
-        // These two are static, so they must be cleared here or a power-up still active when the
+        // These three are static, so they must be cleared here or a power-up still active when the
         // last run ended would carry over into this one.
         gamePowerUpSpeedUp = false;
         gamePowerUpMagnet = false;
+        spawnx2Effect = false;
 
         doubleScore = false;
         spawnObstacleRateIsNormal = true;

@@ -60,6 +60,24 @@ public class BoostTests
     }
 
     [Fact]
+    public void ARunThatEndsUnderX2LeavesTheReplayWithThePlainStarEffect()
+    {
+        GameHost host = Game(13);
+        Catch24(host);
+        Until(host, 10.6f);
+        for (int i = 0; i < 600 && !RoundOver(); i++) host.Frames(1);
+        Assert.Equal(-5, At("x2BuffIcon").z);
+        GameTests.ToButtons(host);
+        host.Run("tap gameOverMenuReplayBtn");
+        host.Wait(1.1f);
+        Assert.Equal(50, At("x2BuffIcon").z);
+        string[] effects = { "blueStarParticleEffect", "yellowStarParticleEffect", "x2BlueStarParticleEffect", "x2YellowStarParticleEffect" };
+        for (int i = 0; i < 1200 && !effects.Any(e => Engine.FindLive(e).Any()); i++) host.Frames(1);
+        Assert.Contains(effects, e => Engine.FindLive(e).Any());
+        Assert.Empty(Engine.FindLive("x2BlueStarParticleEffect").Concat(Engine.FindLive("x2YellowStarParticleEffect")));
+    }
+
+    [Fact]
     public void TheMagnetGroupPullsStarsOfEitherLaneToTheirPlayerForEightSeconds()
     {
         GameHost host = Game(38);

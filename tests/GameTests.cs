@@ -185,7 +185,9 @@ public class GameTests
     [Fact]
     public void PauseResumesAfterACountdownAndReplayOrHomeBankTheScore()
     {
-        GameHost host = Game();
+        GameHost host = Game(("music", 0));
+        AudioSource music = GameHost.Find("music").GetComponent<AudioSource>();
+        Assert.Equal(0, music.volume);
         host.Wait(5.5f);
         host.Run("tap swapRayCastObjLeft");
         host.Wait(2.5f);
@@ -198,8 +200,9 @@ public class GameTests
 
         host.Run("tap pauseMenuMusicBtn");
         host.Run("tap pauseMenuSFXBtn");
-        Assert.Equal((0, 0), (Play.Pref("music"), Play.Pref("sfx")));
-        Assert.Equal("musicOffSprite", GameHost.Find("pauseMenuMusicBtn").GetComponent<SpriteRenderer>().sprite.name);
+        Assert.Equal((1, 0), (Play.Pref("music"), Play.Pref("sfx")));
+        Assert.Equal(0.5f, music.volume);
+        Assert.Equal("musicOnSprite", GameHost.Find("pauseMenuMusicBtn").GetComponent<SpriteRenderer>().sprite.name);
         Assert.Equal("sfxOffSprite", GameHost.Find("pauseMenuSFXBtn").GetComponent<SpriteRenderer>().sprite.name);
 
         host.Run("tap pauseMenuPlayBtn");

@@ -20,7 +20,7 @@ public static partial class Scenes
         GameControllerScript game = Script<GameControllerScript>(controller);
         game.sceneFader = Fader();
         game.audioSource = Obj("music");
-        game.audioSource.AddComponent<AudioSource>();
+        game.audioSource.AddComponent<AudioSource>().volume = 0;
         game.bgmSource = game.audioSource;
 
         // The players: triggers tagged for the stars, and below each a texture whose child is the animated sprite.
