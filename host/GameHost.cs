@@ -13,10 +13,11 @@ public class GameHost
 
     public string PrefsFile { get; }
 
-    public GameHost(string prefsFile, int seed)
+    public GameHost(string prefsFile, int seed, int fps = 60)
     {
         PrefsFile = prefsFile;
         Engine.Reset();
+        Time.frame = 1f / fps;
         Engine.scenes.Clear();
         Scenes.Register();
         PlayerPrefs.Load(prefsFile);

@@ -623,10 +623,10 @@ public partial class GameControllerScript : MonoBehaviour
 				{
 					// The merge sound and effect only play when the unmerge targets are not
 					// already at z = -0.3, so tapping merge twice while merged stays silent.
-					if(PlayerPrefs.GetInt("sfx") == 1)
 						if((mergeToSwapRayCastObj.transform.position.z != -0.3f))
 						{
-							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(mergedAudio,(float)1);
+							if(PlayerPrefs.GetInt("sfx") == 1)
+								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(mergedAudio,(float)1);
 							// The particle effect only spawns at quality setting 1.
 							if( PlayerPrefs.GetInt("qualitySetting") == 1)
 								Instantiate(mergedEffect,new Vector3(mergedEffect.transform.position.x,mergedEffect.transform.position.y,mergedEffect.transform.position.z),Quaternion.identity);

@@ -852,9 +852,8 @@ public partial class GameControllerScript : MonoBehaviour
     public virtual void RegainNormalTime()
     {
         (speedBoostBuffIcon.transform.gameObject).SetActive(false);
-        // Spawn rate by gameTime: below 20 it is 1.2, from 20 to below 50 it is 1, above 50 and
-        // below 80 it is 0.8, and everything else gives 0.5. A gameTime of exactly 50 fails both
-        // middle tests and also gets 0.5.
+        // Spawn rate by gameTime: below 20 it is 1.2, from 20 to below 50 it is 1, from 50 to
+        // below 80 it is 0.8, and everything else gives 0.5.
         if(!(gameTime >= 20))
         {
             spawnRate = ((float)1.2);
@@ -867,7 +866,7 @@ public partial class GameControllerScript : MonoBehaviour
             }
             else
             {
-                if(!(gameTime <= 50) && !(gameTime >= 80))
+                if(!(gameTime < 50) && !(gameTime >= 80))
                 {
                     spawnRate = ((float)0.8);
                 }

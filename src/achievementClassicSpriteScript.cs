@@ -67,12 +67,14 @@ public class achievementClassicSpriteScript : MonoBehaviour
 	private RaycastHit hit;
 
 	/// <summary>
-	/// Slot 1 is the default before any random pick. The starting scale is saved so a tap can
+	/// Slot 1 is the default before any random pick, unless Active, which runs before Start when
+	/// the badge first shows, has already picked one. The starting scale is saved so a tap can
 	/// enlarge the badge and later restore it exactly.
 	/// </summary>
 	public virtual void Start()
 	{
-		changeSpriteCounter = 1;
+		if (changeSpriteCounter == 0)
+			changeSpriteCounter = 1;
 		originalYScale = transform.localScale.y;
 		originalXScale = transform.localScale.x;
 	}
@@ -392,11 +394,12 @@ public class achievementClassicSpriteScript : MonoBehaviour
 	/// <summary>
 	/// Shows the badge: starts the slide-in and the sprite rotation. The initial sprite is the
 	/// first earned achievement in this order: time, high score, bonus taps, power-ups, champion.
-	/// If none is earned, the sprite is left as it was.
+	/// If none is earned, the sprite is left as it was. The rotation starts at that sprite's slot.
 	/// </summary>
 	public virtual void Active()
 	{
 		canMove = true;
+		changeSpriteCounter = 1;
 		if (PlayerPrefs.GetInt("achievementTime") >= 1)
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = time150;
@@ -404,22 +407,25 @@ public class achievementClassicSpriteScript : MonoBehaviour
 		else if (PlayerPrefs.GetInt("achievementHighScore") >= 1)
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = highScore100K;
+			changeSpriteCounter = 4;
 		}
 		else if (PlayerPrefs.GetInt("bonusTap120") >= 1)
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = bonus120Taps;
+			changeSpriteCounter = 7;
 		}
 		else if (PlayerPrefs.GetInt("unlockAllPowerUps") >= 1)
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = unlockAllPowerUps;
+			changeSpriteCounter = 8;
 		}
 		else if (PlayerPrefs.GetInt("champion") >= 1)
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = champion;
+			changeSpriteCounter = 9;
 		}
 		// The timer restarts from zero so the first random change comes a full two seconds after
 		// activation.
-		changeSpriteCounter = 1;
 		canChangeSprite = true;
 		changeSpriteTimer = 0f;
 	}

@@ -199,15 +199,16 @@ public class buttonsMovement : MonoBehaviour
 		}
 		// Pages rest at x = 0, -5, -10, -15, -20 and -25. Each midpoint (-2.5, -7.5, ...) decides
 		// which way x drifts, at 5 units per second. The glide stops only in the band just past
-		// each rest point, between x and x - 0.1 (for example -5.1 to -5). A frame step of 5 *
-		// deltaTime must stay under 0.1, which means deltaTime under 0.02 s, or x can jump past
+		// each rest point, between x and x - 0.1 (for example -5.1 to -5). A frame's step is
+		// capped at that 0.1, so on frames longer than 0.02 s x glides slower but can't jump past
 		// the band.
 		if (canAutoRelocate)
 		{
+			float glideStep = Mathf.Min(5 * Time.deltaTime, 0.1f);
 			// Anything right of 0.1 slides left toward the first page.
 			if (!(transform.position.x <= 0.1f))
 			{
-				float x = transform.position.x - 5 * Time.deltaTime;
+				float x = transform.position.x - glideStep;
 				Vector3 translate1 = transform.position;
 				translate1.x = x;
 				transform.position = translate1;
@@ -220,7 +221,7 @@ public class buttonsMovement : MonoBehaviour
 				{
 					if (!(transform.position.x < -2.5f))
 					{
-						float x1 = transform.position.x + 5 * Time.deltaTime;
+						float x1 = transform.position.x + glideStep;
 						Vector3 translate2 = transform.position;
 						translate2.x = x1;
 						transform.position = translate2;
@@ -234,7 +235,7 @@ public class buttonsMovement : MonoBehaviour
 				{
 					if (!(transform.position.x < -5))
 					{
-						float x2 = transform.position.x - 5 * Time.deltaTime;
+						float x2 = transform.position.x - glideStep;
 						Vector3 translate3 = transform.position;
 						translate3.x = x2;
 						transform.position = translate3;
@@ -247,7 +248,7 @@ public class buttonsMovement : MonoBehaviour
 				{
 					if (!(transform.position.x < -7.5f))
 					{
-						float x3 = transform.position.x + 5 * Time.deltaTime;
+						float x3 = transform.position.x + glideStep;
 						Vector3 translate4 = transform.position;
 						translate4.x = x3;
 						transform.position = translate4;
@@ -258,7 +259,7 @@ public class buttonsMovement : MonoBehaviour
 				{
 					if (!(transform.position.x < -10))
 					{
-						float x4 = transform.position.x - 5 * Time.deltaTime;
+						float x4 = transform.position.x - glideStep;
 						Vector3 translate5 = transform.position;
 						translate5.x = x4;
 						transform.position = translate5;
@@ -269,7 +270,7 @@ public class buttonsMovement : MonoBehaviour
 				{
 					if (!(transform.position.x < -12.5f))
 					{
-						float x5 = transform.position.x + 5 * Time.deltaTime;
+						float x5 = transform.position.x + glideStep;
 						Vector3 translate6 = transform.position;
 						translate6.x = x5;
 						transform.position = translate6;
@@ -280,7 +281,7 @@ public class buttonsMovement : MonoBehaviour
 				{
 					if (!(transform.position.x < -15))
 					{
-						float x6 = transform.position.x - 5 * Time.deltaTime;
+						float x6 = transform.position.x - glideStep;
 						Vector3 translate7 = transform.position;
 						translate7.x = x6;
 						transform.position = translate7;
@@ -291,7 +292,7 @@ public class buttonsMovement : MonoBehaviour
 				{
 					if (!(transform.position.x < -17.5f))
 					{
-						float x7 = transform.position.x + 5 * Time.deltaTime;
+						float x7 = transform.position.x + glideStep;
 						Vector3 translate8 = transform.position;
 						translate8.x = x7;
 						transform.position = translate8;
@@ -302,7 +303,7 @@ public class buttonsMovement : MonoBehaviour
 				{
 					if (!(transform.position.x < -20))
 					{
-						float x8 = transform.position.x - 5 * Time.deltaTime;
+						float x8 = transform.position.x - glideStep;
 						Vector3 translate9 = transform.position;
 						translate9.x = x8;
 						transform.position = translate9;
@@ -313,7 +314,7 @@ public class buttonsMovement : MonoBehaviour
 				{
 					if (!(transform.position.x < -22.5f))
 					{
-						float x9 = transform.position.x + 5 * Time.deltaTime;
+						float x9 = transform.position.x + glideStep;
 						Vector3 translate10 = transform.position;
 						translate10.x = x9;
 						transform.position = translate10;
@@ -324,7 +325,7 @@ public class buttonsMovement : MonoBehaviour
 				{
 					if (!(transform.position.x < -25))
 					{
-						float x10 = transform.position.x - 5 * Time.deltaTime;
+						float x10 = transform.position.x - glideStep;
 						Vector3 translate11 = transform.position;
 						translate11.x = x10;
 						transform.position = translate11;
@@ -335,7 +336,7 @@ public class buttonsMovement : MonoBehaviour
 				// glides back right.
 				if (!(transform.position.x >= -25.1f))
 				{
-					float x11 = transform.position.x + 5 * Time.deltaTime;
+					float x11 = transform.position.x + glideStep;
 					Vector3 translate12 = transform.position;
 					translate12.x = x11;
 					transform.position = translate12;

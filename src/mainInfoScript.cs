@@ -99,6 +99,7 @@ public class mainInfoScript : MonoBehaviour {
 					((SpriteRenderer)webBtn.GetComponent(typeof(SpriteRenderer))).sprite = webBtnUpSprite;
 				}else{
 					((SpriteRenderer)homeBtn.GetComponent(typeof(SpriteRenderer))).sprite = homeBtnUpSprite;
+					((SpriteRenderer)webBtn.GetComponent(typeof(SpriteRenderer))).sprite = webBtnUpSprite;
 					// Releasing off every collider cancels pending presses.
 					canGoBackHome = false;
 					canGoToWeb = false;

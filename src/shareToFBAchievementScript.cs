@@ -24,11 +24,12 @@ public class shareToFBAchievementScript : MonoBehaviour
 	                    +"&redirect_uri=https://facebook.com/");
 	 }
 	/// <summary>
-	/// Only spaces become %20; characters like '&amp;', '#', '?' or '+' pass through and can split
-	/// or cut off the query, so text such as "100,000" keeps its commas raw.
+	/// Spaces become %20 and '+' becomes %2B, which a query would read as a space; characters like
+	/// '&amp;', '#' or '?' pass through and can split or cut off the query, so text such as "100,000"
+	/// keeps its commas raw.
 	/// </summary>
 	public string ReplaceSpace( string val ){
-		val = val.Replace(" ","%20");
+		val = val.Replace(" ","%20").Replace("+","%2B");
 		return val;
 	}
 	/// <summary>

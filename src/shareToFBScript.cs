@@ -39,11 +39,12 @@ public class shareToFBScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Only spaces are escaped; every other character is passed through as it is.
+	/// Spaces and '+', which a query would read as a space, are escaped; every other character is
+	/// passed through as it is.
 	/// </summary>
 	public virtual string ReplaceSpace( string val)
 	{
-		return val.Replace(" ", "%20");
+		return val.Replace(" ", "%20").Replace("+", "%2B");
 	}
 
 	/// <summary>

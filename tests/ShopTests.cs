@@ -47,10 +47,13 @@ public class ShopTests
         Assert.Equal(99, Play.Pref("starCash"));
     }
 
-    [Fact]
-    public void SwipingTurnsThePageWithItsDotStatsAndLocks()
+    [Theory]
+    [InlineData(60)]
+    [InlineData(30)]
+    public void SwipingTurnsThePageWithItsDotStatsAndLocks(int fps)
     {
         GameHost host = Shop();
+        Time.frame = 1f / fps;
         Assert.DoesNotContain("Trying to Invoke", host.Run("swipe itemsIconCollider -250"));
         host.Wait(1);
         Assert.Equal(1, Alpha("pageIndicator02"));
@@ -101,7 +104,7 @@ public class ShopTests
         host.Wait(1);
         Assert.True(Play.Drawn("You have just unlocked 2 new collectibles!"));
         host.Run("tap card");
-        Assert.True(Play.Drawn("ICON"));
+        Assert.True(Play.Drawn("PAW"));
         Assert.True(Active("collectible01c"));
     }
 

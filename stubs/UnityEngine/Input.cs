@@ -39,7 +39,8 @@ namespace UnityEngine
 
     public static class Time
     {
-        public const float frame = 1f / 60;
+        /// <summary>The length of a frame: 1/60 s unless the host runs the device at another rate.</summary>
+        public static float frame = 1f / 60;
         public static float timeScale = 1;
         public static float deltaTime { get; private set; }
         public static float time { get; private set; }

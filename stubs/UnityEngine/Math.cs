@@ -107,6 +107,7 @@ namespace UnityEngine
     {
         public const float Infinity = float.PositiveInfinity;
         public static int RoundToInt(float f) { return (int)Math.Round(f); }
+        public static float Min(float a, float b) { return Math.Min(a, b); }
     }
 
     public static class Random
