@@ -328,8 +328,8 @@ public partial class GameControllerScript : MonoBehaviour
 
 			// Both players move 15 units per second in opposite directions. From x = -2 to 2 that
 			// is about 0.27 s.
-			player01.transform.Translate(Vector3.right * (float)15 * Time.deltaTime);
-			player02.transform.Translate(Vector3.left * (float)15 * Time.deltaTime);
+			player01.transform.Translate(Vector3.right * 15 * Time.deltaTime);
+			player02.transform.Translate(Vector3.left * 15 * Time.deltaTime);
 
 			// Once player01 passes x = 2, both are snapped to exact slots (+2 and -2). Overshoot
 			// from the last frame never builds up.
@@ -371,8 +371,8 @@ public partial class GameControllerScript : MonoBehaviour
 				childPosition.z = -1;
 				child.position = childPosition;
 			}
-			player01.transform.Translate(Vector3.left * (float)15 * Time.deltaTime);
-			player02.transform.Translate(Vector3.right * (float)15 * Time.deltaTime);
+			player01.transform.Translate(Vector3.left * 15 * Time.deltaTime);
+			player02.transform.Translate(Vector3.right * 15 * Time.deltaTime);
 
 			// The end test watches player02, the one moving right, so the swap ends when it
 			// reaches its slot.
@@ -404,8 +404,8 @@ public partial class GameControllerScript : MonoBehaviour
 			{ 
 			// Merging moves both players toward x = 0 at 30 units per second, twice the swap
 			// speed.
-			player01.transform.Translate(Vector3.right * (float)30 * Time.deltaTime);
-			player02.transform.Translate(Vector3.left * (float)30 * Time.deltaTime);
+			player01.transform.Translate(Vector3.right * 30 * Time.deltaTime);
+			player02.transform.Translate(Vector3.left * 30 * Time.deltaTime);
 			
 			
 			// Passing centre snaps both to x = 0. The merged texture and the chosen character's
@@ -463,8 +463,8 @@ public partial class GameControllerScript : MonoBehaviour
 		{ 
 			// This branch covers players who start on the opposite sides and so move the other way
 			// toward centre.
-			player01.transform.Translate(Vector3.left * (float)30 * Time.deltaTime);
-			player02.transform.Translate(Vector3.right * (float)30 * Time.deltaTime);
+			player01.transform.Translate(Vector3.left * 30 * Time.deltaTime);
+			player02.transform.Translate(Vector3.right * 30 * Time.deltaTime);
 
 
 			if(player01.transform.position.x <= 0 || !(player02.transform.position.x <= 0))
@@ -526,12 +526,12 @@ public partial class GameControllerScript : MonoBehaviour
 			
 				// Swap, merge and unmerge taps are ignored while paused or after game over. Menu
 				// buttons below are not gated this way.
-				if (((Component)hit.collider).tag == "swapRayCastObj" && !gameHasBeenPaused && !gameOver)
+				if (hit.collider.tag == "swapRayCastObj" && !gameHasBeenPaused && !gameOver)
 			
 				{
 			
 					if(PlayerPrefs.GetInt("sfx") == 1)
-						((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(swapAudio,(float)1);
+						((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(swapAudio,1);
 				
 				
 					// Each swap tap during the bonus window adds to the mini-game tap count.
@@ -618,7 +618,7 @@ public partial class GameControllerScript : MonoBehaviour
 				}
 			
 			//the merge button
-				if (((Component)hit.collider).tag == "mergeRayCastObj" && !gameHasBeenPaused && !gameOver)
+				if (hit.collider.tag == "mergeRayCastObj" && !gameHasBeenPaused && !gameOver)
 			
 				{
 					// The merge sound and effect only play when the unmerge targets are not
@@ -626,7 +626,7 @@ public partial class GameControllerScript : MonoBehaviour
 						if((mergeToSwapRayCastObj.transform.position.z != -0.3f))
 						{
 							if(PlayerPrefs.GetInt("sfx") == 1)
-								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(mergedAudio,(float)1);
+								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(mergedAudio,1);
 							// The particle effect only spawns at quality setting 1.
 							if( PlayerPrefs.GetInt("qualitySetting") == 1)
 								Instantiate(mergedEffect,new Vector3(mergedEffect.transform.position.x,mergedEffect.transform.position.y,mergedEffect.transform.position.z),Quaternion.identity);
@@ -673,13 +673,13 @@ public partial class GameControllerScript : MonoBehaviour
 
 				// Unmerging pushes both unmerge targets back to z = 20 and starts a normal swap
 				// from the merged state.
-				if (((Component)hit.collider).tag == "mergeToSwapRayCastObj" && !gameHasBeenPaused && !gameOver)
+				if (hit.collider.tag == "mergeToSwapRayCastObj" && !gameHasBeenPaused && !gameOver)
 			
 				{
 				
 				
 					if(PlayerPrefs.GetInt("sfx") == 1)
-						((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(swapAudio,(float)1);
+						((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(swapAudio,1);
 				
 					
 				
@@ -796,13 +796,13 @@ public partial class GameControllerScript : MonoBehaviour
 				
 				// The second unmerge target gives the same result with the opposite swap
 				// directions per character.
-				if (((Component)hit.collider).tag == "mergeToSwapRayCastObj02" && !gameHasBeenPaused && !gameOver)
+				if (hit.collider.tag == "mergeToSwapRayCastObj02" && !gameHasBeenPaused && !gameOver)
 			
 				{
 					
 					
 					if(PlayerPrefs.GetInt("sfx") == 1)
-						((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(swapAudio,(float)1);
+						((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(swapAudio,1);
 
 
 					
@@ -917,10 +917,10 @@ public partial class GameControllerScript : MonoBehaviour
 
 
 				// Tutorial box taps move the lesson on. They are not gated by pause or game over.
-				if(((Component)hit.collider).tag == "tutorialBoxCollider")
+				if(hit.collider.tag == "tutorialBoxCollider")
 				{
 					if(PlayerPrefs.GetInt("sfx") == 1)
-						((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+						((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 
 					// Step 2 leads into the swap lesson: a tap hint appears on each side (x - 2
 					// and x + 2), the box moves away to z = 50, and time slows to 0.1.
@@ -984,7 +984,7 @@ public partial class GameControllerScript : MonoBehaviour
 						Vector3 tutorialColliderPosition = tutorialCollider.transform.position;
 						tutorialColliderPosition.z = 50;
 						tutorialCollider.transform.position = tutorialColliderPosition;
-						Invoke("EndOfTutorialMsg",(float)4);
+						Invoke("EndOfTutorialMsg",4);
 					}
 
 				}
@@ -994,7 +994,7 @@ public partial class GameControllerScript : MonoBehaviour
 				//CODE FOR THE PAUSE MENU
 
 
-					if (((Component)hit.collider).tag == "pauseMenuPlayBtn")
+					if (hit.collider.tag == "pauseMenuPlayBtn")
 					
 						if(!(sceneFader.transform.position.z != 20))
 						{
@@ -1005,11 +1005,11 @@ public partial class GameControllerScript : MonoBehaviour
 						
 						
 
-						((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = playBtnDownSprite;
+						((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = playBtnDownSprite;
 						
 						}	
 
-						if (((Component)hit.collider).tag == "pauseMenuHomeBtn")
+						if (hit.collider.tag == "pauseMenuHomeBtn")
 					
 						if(!(sceneFader.transform.position.z != 20))
 						
@@ -1017,10 +1017,10 @@ public partial class GameControllerScript : MonoBehaviour
 						
 						canGoHome = true;
 						
-						((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = homeBtnDownSprite;
+						((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = homeBtnDownSprite;
 					}
 						
-						if (((Component)hit.collider).tag == "pauseMenuReplayBtn")
+						if (hit.collider.tag == "pauseMenuReplayBtn")
 						
 						if(!(sceneFader.transform.position.z != 20))
 						
@@ -1028,11 +1028,11 @@ public partial class GameControllerScript : MonoBehaviour
 						
 						canRestart = true;
 						
-						((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = restartBtnDownSprite;
+						((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = restartBtnDownSprite;
 					}
 
 						
-						if (((Component)hit.collider).tag == "pauseMenuMusicBtn")
+						if (hit.collider.tag == "pauseMenuMusicBtn")
 						
 						if(!(sceneFader.transform.position.z != 20))
 						
@@ -1043,21 +1043,21 @@ public partial class GameControllerScript : MonoBehaviour
 						// The click sound plays before the sfx setting flips, so turning sfx off
 						// still makes one last sound.
 						if(PlayerPrefs.GetInt("sfx") == 1)
-							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 						
 						// Music mute is stored and applied right away by setting the music source
 						// volume to 0 or 0.5.
 						if(PlayerPrefs.GetInt("music") == 1)
 						{
 							PlayerPrefs.SetInt("music",0);
-							((AudioSource)audioSource.GetComponent(typeof(AudioSource))).volume = (float)0;
+							((AudioSource)audioSource.GetComponent(typeof(AudioSource))).volume = 0;
 							((SpriteRenderer)pauseMenuMusicBtn.GetComponent(typeof(SpriteRenderer))).sprite = musicOffSprite;
 
 						}
 						else if(PlayerPrefs.GetInt("music") == 0)
 						{
 							PlayerPrefs.SetInt("music",1);
-							((AudioSource)audioSource.GetComponent(typeof(AudioSource))).volume = (float)0.5;
+							((AudioSource)audioSource.GetComponent(typeof(AudioSource))).volume = 0.5f;
 							((SpriteRenderer)pauseMenuMusicBtn.GetComponent(typeof(SpriteRenderer))).sprite = musicOnSprite;
 						}
 						
@@ -1066,13 +1066,13 @@ public partial class GameControllerScript : MonoBehaviour
 						
 						
 						
-						if (((Component)hit.collider).tag == "pauseMenuSFXBtn")
+						if (hit.collider.tag == "pauseMenuSFXBtn")
 						
 						if(!(sceneFader.transform.position.z != 20))
 						
 						if(PlayerPrefs.GetInt("sfx") == 1)
 						{
-							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 						PlayerPrefs.SetInt("sfx",0);
 						
 						((SpriteRenderer)pauseMenuSFXBtn.GetComponent(typeof(SpriteRenderer))).sprite = sfxOffSprite;
@@ -1091,7 +1091,7 @@ public partial class GameControllerScript : MonoBehaviour
 
 
 
-						if (((Component)hit.collider).tag == "gameOverHomeBtn")
+						if (hit.collider.tag == "gameOverHomeBtn")
 						
 						if(!(sceneFader.transform.position.z != 20))
 						
@@ -1099,11 +1099,11 @@ public partial class GameControllerScript : MonoBehaviour
 						
 						canGoHome = true;
 						
-						((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = homeBtnDownSprite;
+						((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = homeBtnDownSprite;
 						}	
 
 
-						if (((Component)hit.collider).tag == "gameOverReplayBtn")
+						if (hit.collider.tag == "gameOverReplayBtn")
 						
 						if(!(sceneFader.transform.position.z != 20))
 						
@@ -1111,11 +1111,11 @@ public partial class GameControllerScript : MonoBehaviour
 						
 						canRestart = true;
 						
-						((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = restartBtnDownSprite;
+						((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = restartBtnDownSprite;
 						}	
 
 
-						if (((Component)hit.collider).tag == "gameOverShopBtn")
+						if (hit.collider.tag == "gameOverShopBtn")
 			
 						if(!(sceneFader.transform.position.z != 20))
 						
@@ -1123,10 +1123,10 @@ public partial class GameControllerScript : MonoBehaviour
 						
 						canGoToShop = true;
 						
-						((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = shopBtnDownSprite;
+						((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = shopBtnDownSprite;
 						}	
 						
-						if (((Component)hit.collider).tag == "gameOverShareFBBtn")
+						if (hit.collider.tag == "gameOverShareFBBtn")
 							
 							if(!(sceneFader.transform.position.z != 20))
 							
@@ -1134,7 +1134,7 @@ public partial class GameControllerScript : MonoBehaviour
 							
 							canShareToFB = true;
 						
-							((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = shareFBBtnDownSprite;
+							((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = shareFBBtnDownSprite;
 							}	
 						
 						if(hit.collider.gameObject == earnCrystalBtn)
@@ -1149,7 +1149,7 @@ public partial class GameControllerScript : MonoBehaviour
 						// Pause is only offered at the time scales used in play (1, 1.5, 0.5) and
 						// once gameTime is past -3. The tutorial's 0.1 slow-down and an already
 						// paused 0 are left out.
-						if(((Component)hit.collider).tag == "pauseBtn" && ((!gameOver && !(gameTime <= -3) && Time.timeScale == 1) || (!gameOver && !(gameTime <= -3) && Time.timeScale == 1.5f) || (!gameOver && !(gameTime <= -3) && Time.timeScale == 0.5f)))
+						if(hit.collider.tag == "pauseBtn" && ((!gameOver && !(gameTime <= -3) && Time.timeScale == 1) || (!gameOver && !(gameTime <= -3) && Time.timeScale == 1.5f) || (!gameOver && !(gameTime <= -3) && Time.timeScale == 0.5f)))
 						{
 						// The GUI text is shown at full opacity behind the pause menu. Resuming
 						// sets it back to half.
@@ -1158,7 +1158,7 @@ public partial class GameControllerScript : MonoBehaviour
 						guiStyle01.normal.textColor = textColor;
 
 						    if(PlayerPrefs.GetInt("sfx") == 1)
-							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 
 
 						Vector3 pauseMenuPosition = pauseMenu.transform.position;
@@ -1172,7 +1172,7 @@ public partial class GameControllerScript : MonoBehaviour
 							if(hasVortex)
 							{
 								Vortex vortex = (Vortex)Camera.main.GetComponent(typeof(Vortex));
-								((Behaviour)vortex).enabled = false;
+								vortex.enabled = false;
 							}
 								        
 							// timeScale 0 freezes deltaTime-driven movement and spawning. The
@@ -1220,7 +1220,7 @@ public partial class GameControllerScript : MonoBehaviour
 						else if(hit.collider.gameObject == extraLifeSpriteObj && PlayerPrefs.GetInt("gem") < 5 && !gameHasBeenPaused)
 						{
 							if(PlayerPrefs.GetInt("sfx") == 1)
-								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(errorSFX, (float)1);
+								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(errorSFX, 1);
 						}
 
 				else if (hit.collider.gameObject == startBoosterSpriteObj && PlayerPrefs.GetInt("gem") >= 1 && !gameHasBeenPaused)
@@ -1250,7 +1250,7 @@ public partial class GameControllerScript : MonoBehaviour
 				else if(hit.collider.gameObject == startBoosterSpriteObj && PlayerPrefs.GetInt("gem") < 1 && !gameHasBeenPaused)
 					{
 						if(PlayerPrefs.GetInt("sfx") == 1)
-							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(errorSFX, (float)1);
+							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(errorSFX, 1);
 					}
 
 				else if (hit.collider.gameObject == startBoosterx2SpriteObj && PlayerPrefs.GetInt("gem") >= 3 && !gameHasBeenPaused)
@@ -1282,7 +1282,7 @@ public partial class GameControllerScript : MonoBehaviour
 				else if (hit.collider.gameObject == startBoosterx2SpriteObj && PlayerPrefs.GetInt("gem") < 3 && !gameHasBeenPaused)
 					{
 						if(PlayerPrefs.GetInt("sfx") == 1)
-							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(errorSFX, (float)1);
+							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(errorSFX, 1);
 					}
 
 			else if (hit.collider.gameObject == randomBoosterSpriteObj && PlayerPrefs.GetInt("gem") >= 3 && !gameHasBeenPaused)
@@ -1336,7 +1336,7 @@ public partial class GameControllerScript : MonoBehaviour
 			else if (hit.collider.gameObject == randomBoosterSpriteObj && PlayerPrefs.GetInt("gem") < 3 && !gameHasBeenPaused)
 				{
 				if(PlayerPrefs.GetInt("sfx") == 1)
-					((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(errorSFX, (float)1);
+					((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(errorSFX, 1);
 				}
 			}
 			
@@ -1366,7 +1366,7 @@ public partial class GameControllerScript : MonoBehaviour
 						if (Physics.Raycast (ray, out hit, Mathf.Infinity))
 						{
 
-							if (((Component)hit.collider).tag == "pauseMenuPlayBtn" && canPlay)
+							if (hit.collider.tag == "pauseMenuPlayBtn" && canPlay)
 								
 							{
 
@@ -1377,15 +1377,15 @@ public partial class GameControllerScript : MonoBehaviour
 								guiStyle01.normal.textColor = textColor;
 
 								
-								((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = playBtnUpSprite;
+								((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = playBtnUpSprite;
 								
 										if(PlayerPrefs.GetInt("sfx") == 1)
-											((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+											((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 								
 								pauseCouterIsActive = true;
 								// Resume waits 3 s of real time, since game time is frozen at
 								// timeScale 0.
-								pauseCounter = (float)Time.realtimeSinceStartup + 3;
+								pauseCounter = Time.realtimeSinceStartup + 3;
 
 								
 								// The pause menu moves behind the scene at z = 15 right away. The
@@ -1397,22 +1397,22 @@ public partial class GameControllerScript : MonoBehaviour
 								if(hasVortex)
 								{
 									Vortex vortex = (Vortex)Camera.main.GetComponent(typeof(Vortex));
-									((Behaviour)vortex).enabled = true;
+									vortex.enabled = true;
 								}
 
 							}
 					
-							if (((Component)hit.collider).tag == "pauseMenuHomeBtn" && canGoHome)
+							if (hit.collider.tag == "pauseMenuHomeBtn" && canGoHome)
 							
 							if(!(sceneFader.transform.position.z != 20))
 							
 							{
 								if(PlayerPrefs.GetInt("sfx") == 1)
-									((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+									((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 
 								// Time scale is restored before leaving, so the loaded scene does
 								// not start frozen.
-								Time.timeScale = (float)1;
+								Time.timeScale = 1;
 
 								// Leaving from the pause menu banks the current score into
 								// starCash. Leaving from the game-over buttons does not add it
@@ -1421,7 +1421,7 @@ public partial class GameControllerScript : MonoBehaviour
 
 								gameTime = 0;
 
-								((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = homeBtnUpSprite;
+								((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = homeBtnUpSprite;
 								
 								goBackHome = true;
 								
@@ -1443,19 +1443,19 @@ public partial class GameControllerScript : MonoBehaviour
 								
 							}
 							
-							if (((Component)hit.collider).tag == "pauseMenuReplayBtn" && canRestart)
+							if (hit.collider.tag == "pauseMenuReplayBtn" && canRestart)
 							
 							if(!(sceneFader.transform.position.z != 20))
 							
 							{
 								if(PlayerPrefs.GetInt("sfx") == 1)
-									((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+									((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 
-									Time.timeScale = (float)1;
+									Time.timeScale = 1;
 
 								PlayerPrefs.SetInt("starCash",PlayerPrefs.GetInt("starCash") + score);
 								gameTime = 0;
-								((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = restartBtnUpSprite;
+								((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = restartBtnUpSprite;
 							
 							goBackHome = true;
 							
@@ -1475,19 +1475,19 @@ public partial class GameControllerScript : MonoBehaviour
 
 
 
-						if (((Component)hit.collider).tag == "gameOverHomeBtn" && canGoHome)
+						if (hit.collider.tag == "gameOverHomeBtn" && canGoHome)
 						
 						if(!(sceneFader.transform.position.z != 20))
 						{
 							
 							canGoHome = false;
 							
-							((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = homeBtnUpSprite;
+							((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = homeBtnUpSprite;
 							
 							if(PlayerPrefs.GetInt("sfx") == 1)
-								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 							
-							Time.timeScale = (float)1;
+							Time.timeScale = 1;
 							
 							goBackHome = true;
 
@@ -1503,19 +1503,19 @@ public partial class GameControllerScript : MonoBehaviour
 						}	
 
 
-						if (((Component)hit.collider).tag == "gameOverReplayBtn" && canRestart)
+						if (hit.collider.tag == "gameOverReplayBtn" && canRestart)
 						
 						if(!(sceneFader.transform.position.z != 20))
 						{
 							
 							canRestart = false;
 							
-							((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = restartBtnUpSprite;
+							((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = restartBtnUpSprite;
 							
 							if(PlayerPrefs.GetInt("sfx") == 1)
-								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 
-							Time.timeScale = (float)1;
+							Time.timeScale = 1;
 
 
 						((fadingSceneScript)sceneFader.GetComponent(typeof(fadingSceneScript))).FadeOut();
@@ -1531,19 +1531,19 @@ public partial class GameControllerScript : MonoBehaviour
 						}	
 
 
-						if (((Component)hit.collider).tag == "gameOverShopBtn" && canGoToShop)
+						if (hit.collider.tag == "gameOverShopBtn" && canGoToShop)
 						
 						if(!(sceneFader.transform.position.z != 20))
 						{
 
 							canGoToShop = false;
 							
-							((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = shopBtnUpSprite;
+							((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = shopBtnUpSprite;
 							
 							if(PlayerPrefs.GetInt("sfx") == 1)
-								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 							
-							Time.timeScale = (float)1;
+							Time.timeScale = 1;
 
 
 						((fadingSceneScript)sceneFader.GetComponent(typeof(fadingSceneScript))).FadeOut();
@@ -1556,7 +1556,7 @@ public partial class GameControllerScript : MonoBehaviour
 							
 						}
 
-				if (((Component)hit.collider).tag == "gameOverShareFBBtn" && canShareToFB)
+				if (hit.collider.tag == "gameOverShareFBBtn" && canShareToFB)
 					
 					if(!(sceneFader.transform.position.z != 20))
 					{
@@ -1575,10 +1575,10 @@ public partial class GameControllerScript : MonoBehaviour
 							((shareToFBScript)shareToFBObj.GetComponent(typeof(shareToFBScript))).ShareAllStarsHighScore();
 
 						
-						((SpriteRenderer)((Component)hit.collider).gameObject.GetComponent(typeof(SpriteRenderer))).sprite = shareFBBtnUpSprite;
+						((SpriteRenderer)hit.collider.gameObject.GetComponent(typeof(SpriteRenderer))).sprite = shareFBBtnUpSprite;
 						
 						if(PlayerPrefs.GetInt("sfx") == 1)
-							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 						
 					}
 
@@ -1588,9 +1588,9 @@ public partial class GameControllerScript : MonoBehaviour
 						{
 						
 							if(PlayerPrefs.GetInt("sfx") == 1)
-								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+								((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 							
-							Time.timeScale = (float)1;
+							Time.timeScale = 1;
 							canGoToFullAdv = false;
 							PlayerPrefs.SetInt("showAdvertCounter",0);
 							
@@ -1679,7 +1679,7 @@ public partial class GameControllerScript : MonoBehaviour
 			// The bonus sprite fades at 0.4 alpha per second, from 1 to 0 in about 2.5 s. It is
 			// not turned off when it reaches zero.
 			Color bonusColor = ((SpriteRenderer)bonusSprite.GetComponent(typeof(SpriteRenderer))).color;
-			bonusColor.a = bonusColor.a - 0.4f * (float)Time.deltaTime;
+			bonusColor.a = bonusColor.a - 0.4f * Time.deltaTime;
 			((SpriteRenderer)bonusSprite.GetComponent(typeof(SpriteRenderer))).color = bonusColor;
 		}
 
@@ -1697,17 +1697,17 @@ public partial class GameControllerScript : MonoBehaviour
 				((SpriteRenderer)gameOverScreenBGSprite.GetComponent(typeof(SpriteRenderer))).color = gameOverBGColor;
 			
 			}
-			else if(!(((SpriteRenderer)gameOverScreenBGSprite.GetComponent(typeof(SpriteRenderer))).color.a < 1) && canShowGameOverBtn && !((Component)gameOverMenuHomeBtn.transform).gameObject.activeSelf && !((Component)gameOverMenuReplayBtn.transform).gameObject.activeSelf)
+			else if(!(((SpriteRenderer)gameOverScreenBGSprite.GetComponent(typeof(SpriteRenderer))).color.a < 1) && canShowGameOverBtn && !gameOverMenuHomeBtn.transform.gameObject.activeSelf && !gameOverMenuReplayBtn.transform.gameObject.activeSelf)
 			{
-				((GameObject)gameOverMenuHomeBtn).SetActive(true);
-				((GameObject)gameOverMenuReplayBtn).SetActive(true);
-				((GameObject)gameOverMenuShopBtn).SetActive(true);
-				((GameObject)gameOverMenuShareFBBtn).SetActive(true);
+				gameOverMenuHomeBtn.SetActive(true);
+				gameOverMenuReplayBtn.SetActive(true);
+				gameOverMenuShopBtn.SetActive(true);
+				gameOverMenuShareFBBtn.SetActive(true);
 				
 				// The advert button shows after at least three game overs and only if a full
 				// advert is on offer. Below three, each game over counts one up.
 				if(PlayerPrefs.GetInt("showFullAdvertCounter") >= 3 && PlayerPrefs.GetInt("hasFullAdvert") == 1)
-					((GameObject)earnCrystalBtn).SetActive(true);
+					earnCrystalBtn.SetActive(true);
 				else if(PlayerPrefs.GetInt("showFullAdvertCounter") < 3)
 					PlayerPrefs.SetInt("showFullAdvertCounter",PlayerPrefs.GetInt("showFullAdvertCounter") + 1);
 			}
@@ -1756,7 +1756,7 @@ public partial class GameControllerScript : MonoBehaviour
 			if(PlayerPrefs.GetInt("selectedSupersonic") == 1 && PlayerPrefs.GetInt("tutorial") == 0)
 				Time.timeScale = 1.5f;
 			else
-				Time.timeScale = (float)1;
+				Time.timeScale = 1;
 			
 		}
 		
@@ -1773,7 +1773,7 @@ public partial class GameControllerScript : MonoBehaviour
 						guiStyle01.normal.textColor = textColor;
 				
 						if(PlayerPrefs.GetInt("sfx") == 1)
-							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, (float)2);
+							((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 				
 				
 						Vector3 pauseMenuPosition = pauseMenu.transform.position;
@@ -1784,7 +1784,7 @@ public partial class GameControllerScript : MonoBehaviour
 				if(hasVortex)
 				{
 					Vortex vortex = (Vortex)Camera.main.GetComponent(typeof(Vortex));
-					((Behaviour)vortex).enabled = false;
+					vortex.enabled = false;
 				}
 						
 						Time.timeScale = 0;

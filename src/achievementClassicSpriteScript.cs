@@ -81,7 +81,6 @@ public class achievementClassicSpriteScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		if (canMove)
 		{
 			// Moves along the object's local down axis. The stop test checks both x and y, so the
@@ -91,15 +90,11 @@ public class achievementClassicSpriteScript : MonoBehaviour
 			if (transform.position.x >= -2f || transform.position.y <= 5.3f)
 			{
 				canMove = false;
-				float num = -2f;
 				Vector3 position = transform.position;
-				float num2 = num;
-				position.x = num2;
+				position.x = -2f;
 				transform.position = position;
-				float num3 = 5.3f;
 				position = transform.position;
-				float num4 = num3;
-				position.y = num4;
+				position.y = 5.3f;
 				transform.position = position;
 			}
 		}
@@ -118,17 +113,13 @@ public class achievementClassicSpriteScript : MonoBehaviour
 		// A touch on this badge grows it to 1.2 on both axes as press feedback. The scale test
 		// keeps a press from firing again once it is already enlarged, and the open-panel check
 		// keeps the badge inert while the achievement panel is up.
-		if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began && Physics.Raycast(ray, out hit, float.PositiveInfinity) && (UnityEngine.Object)((Component)hit.collider).gameObject == (UnityEngine.Object)((Component)this).gameObject && !viewAchievementBG.activeSelf && transform.localScale.x <= 1.2f)
+		if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Began && Physics.Raycast(ray, out hit, float.PositiveInfinity) && hit.collider.gameObject == gameObject && !viewAchievementBG.activeSelf && transform.localScale.x <= 1.2f)
 		{
-			float num5 = 1.2f;
 			Vector3 localScale = gameObject.transform.localScale;
-			float num6 = num5;
-			localScale.x = num6;
+			localScale.x = 1.2f;
 			gameObject.transform.localScale = localScale;
-			float num7 = 1.2f;
 			localScale = gameObject.transform.localScale;
-			float num8 = num7;
-			localScale.y = num8;
+			localScale.y = 1.2f;
 			gameObject.transform.localScale = localScale;
 		}
 		// The release branch runs on any touch end whose ray hits some collider, not only this
@@ -139,7 +130,7 @@ public class achievementClassicSpriteScript : MonoBehaviour
 			// Opening only happens when the release lands on this badge too. The panel is
 			// activated before its collider script's SetUp runs, and the pop-up is activated
 			// before its own SetUp.
-			if ((UnityEngine.Object)((Component)hit.collider).gameObject == (UnityEngine.Object)((Component)this).gameObject && !viewAchievementBG.activeSelf && transform.localScale.x <= 1.2f)
+			if (hit.collider.gameObject == gameObject && !viewAchievementBG.activeSelf && transform.localScale.x <= 1.2f)
 			{
 				viewAchievementBG.SetActive(true);
 				viewAchievementsColliderScript viewAchievementsColliderScript = (viewAchievementsColliderScript)viewAchievementBGCollider.GetComponent(typeof(viewAchievementsColliderScript));
@@ -156,15 +147,11 @@ public class achievementClassicSpriteScript : MonoBehaviour
 			}
 			{
 				// Restores the scale captured in Start, undoing the 1.2 press enlargement.
-				float num9 = originalXScale;
 				Vector3 localScale = transform.localScale;
-				float num10 = num9;
-				localScale.x = num10;
+				localScale.x = originalXScale;
 				transform.localScale = localScale;
-				float num11 = originalYScale;
 				localScale = transform.localScale;
-				float num12 = num11;
-				localScale.y = num12;
+				localScale.y = originalYScale;
 				transform.localScale = localScale;
 			}
 		}
@@ -173,217 +160,216 @@ public class achievementClassicSpriteScript : MonoBehaviour
 		// frames where nothing changes. Slots 1 to 3 read "achievementTime" as a tier count: 0
 		// shows all three grey, and 2 colours slots 1 and 2 but greys slot 3. Slots 4 to 6 treat
 		// "achievementHighScore" the same way.
-		if (changeSpriteCounter == 1 && PlayerPrefs.GetInt("achievementTime") >= 1 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)time150)
+		if (changeSpriteCounter == 1 && PlayerPrefs.GetInt("achievementTime") >= 1 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != time150)
 		{
-			// flag is always true, so these checks only switch off an effect that is currently
-			// showing.
-			if (orangeEffect.activeSelf == flag)
+			// These checks only switch off an effect that is currently showing.
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = time150;
 		}
-		else if (changeSpriteCounter == 1 && PlayerPrefs.GetInt("achievementTime") < 1 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)time150Grey)
+		else if (changeSpriteCounter == 1 && PlayerPrefs.GetInt("achievementTime") < 1 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != time150Grey)
 		{
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = time150Grey;
 		}
-		else if (changeSpriteCounter == 2 && PlayerPrefs.GetInt("achievementTime") >= 2 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)time300)
+		else if (changeSpriteCounter == 2 && PlayerPrefs.GetInt("achievementTime") >= 2 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != time300)
 		{
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = time300;
 		}
-		else if (changeSpriteCounter == 2 && PlayerPrefs.GetInt("achievementTime") < 2 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)time300Grey)
+		else if (changeSpriteCounter == 2 && PlayerPrefs.GetInt("achievementTime") < 2 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != time300Grey)
 		{
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = time300Grey;
 		}
-		else if (changeSpriteCounter == 3 && PlayerPrefs.GetInt("achievementTime") >= 3 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)time500)
+		else if (changeSpriteCounter == 3 && PlayerPrefs.GetInt("achievementTime") >= 3 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != time500)
 		{
 			// Top-tier slots (3 and 6) keep the orange particles visible whether earned or not.
 			// Colour animation is on only when earned, so a grey badge gets still particles.
 			orangeEffect.SetActive(true);
 			ParticleAnimator particleAnimator = (ParticleAnimator)orangeEffect.GetComponent(typeof(ParticleAnimator));
 			particleAnimator.doesAnimateColor = true;
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = time500;
 		}
-		else if (changeSpriteCounter == 3 && PlayerPrefs.GetInt("achievementTime") < 3 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)time500Grey)
+		else if (changeSpriteCounter == 3 && PlayerPrefs.GetInt("achievementTime") < 3 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != time500Grey)
 		{
 			orangeEffect.SetActive(true);
 			ParticleAnimator particleAnimator = (ParticleAnimator)orangeEffect.GetComponent(typeof(ParticleAnimator));
 			particleAnimator.doesAnimateColor = false;
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = time500Grey;
 		}
-		else if (changeSpriteCounter == 4 && PlayerPrefs.GetInt("achievementHighScore") >= 1 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)highScore100K)
+		else if (changeSpriteCounter == 4 && PlayerPrefs.GetInt("achievementHighScore") >= 1 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != highScore100K)
 		{
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = highScore100K;
 		}
-		else if (changeSpriteCounter == 4 && PlayerPrefs.GetInt("achievementHighScore") < 1 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)highScore100KGrey)
+		else if (changeSpriteCounter == 4 && PlayerPrefs.GetInt("achievementHighScore") < 1 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != highScore100KGrey)
 		{
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = highScore100KGrey;
 		}
-		else if (changeSpriteCounter == 5 && PlayerPrefs.GetInt("achievementHighScore") >= 2 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)highScore500K)
+		else if (changeSpriteCounter == 5 && PlayerPrefs.GetInt("achievementHighScore") >= 2 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != highScore500K)
 		{
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = highScore500K;
 		}
-		else if (changeSpriteCounter == 5 && PlayerPrefs.GetInt("achievementHighScore") < 2 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)highScore500KGrey)
+		else if (changeSpriteCounter == 5 && PlayerPrefs.GetInt("achievementHighScore") < 2 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != highScore500KGrey)
 		{
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = highScore500KGrey;
 		}
-		else if (changeSpriteCounter == 6 && PlayerPrefs.GetInt("achievementHighScore") >= 3 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)highScore1M)
+		else if (changeSpriteCounter == 6 && PlayerPrefs.GetInt("achievementHighScore") >= 3 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != highScore1M)
 		{
 			orangeEffect.SetActive(true);
 			ParticleAnimator particleAnimator = (ParticleAnimator)orangeEffect.GetComponent(typeof(ParticleAnimator));
 			particleAnimator.doesAnimateColor = true;
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = highScore1M;
 		}
-		else if (changeSpriteCounter == 6 && PlayerPrefs.GetInt("achievementHighScore") < 3 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)highScore1MGrey)
+		else if (changeSpriteCounter == 6 && PlayerPrefs.GetInt("achievementHighScore") < 3 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != highScore1MGrey)
 		{
 			orangeEffect.SetActive(true);
 			ParticleAnimator particleAnimator = (ParticleAnimator)orangeEffect.GetComponent(typeof(ParticleAnimator));
 			particleAnimator.doesAnimateColor = false;
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = highScore1MGrey;
 		}
-		else if (changeSpriteCounter == 7 && PlayerPrefs.GetInt("bonusTap120") >= 1 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)bonus120Taps)
+		else if (changeSpriteCounter == 7 && PlayerPrefs.GetInt("bonusTap120") >= 1 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != bonus120Taps)
 		{
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = bonus120Taps;
 		}
-		else if (changeSpriteCounter == 7 && PlayerPrefs.GetInt("bonusTap120") < 1 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)bonus120TapsGrey)
+		else if (changeSpriteCounter == 7 && PlayerPrefs.GetInt("bonusTap120") < 1 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != bonus120TapsGrey)
 		{
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = bonus120TapsGrey;
 		}
-		else if (changeSpriteCounter == 8 && PlayerPrefs.GetInt("unlockAllPowerUps") >= 1 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)unlockAllPowerUps)
+		else if (changeSpriteCounter == 8 && PlayerPrefs.GetInt("unlockAllPowerUps") >= 1 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != unlockAllPowerUps)
 		{
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = unlockAllPowerUps;
 		}
-		else if (changeSpriteCounter == 8 && PlayerPrefs.GetInt("unlockAllPowerUps") < 1 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)unlockAllPowerUpsGrey)
+		else if (changeSpriteCounter == 8 && PlayerPrefs.GetInt("unlockAllPowerUps") < 1 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != unlockAllPowerUpsGrey)
 		{
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
-			if (purpleEffect.activeSelf == flag)
+			if (purpleEffect.activeSelf)
 			{
 				purpleEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = unlockAllPowerUpsGrey;
 		}
-		else if (changeSpriteCounter == 9 && PlayerPrefs.GetInt("champion") >= 1 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)champion)
+		else if (changeSpriteCounter == 9 && PlayerPrefs.GetInt("champion") >= 1 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != champion)
 		{
 			// Slot 9 uses the purple effect instead, with the same earned/unearned colour rule,
 			// and turns the orange one off.
 			purpleEffect.SetActive(true);
 			ParticleAnimator particleAnimator = (ParticleAnimator)purpleEffect.GetComponent(typeof(ParticleAnimator));
 			particleAnimator.doesAnimateColor = true;
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = champion;
 		}
-		else if (changeSpriteCounter == 9 && PlayerPrefs.GetInt("champion") < 1 && (UnityEngine.Object)((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != (UnityEngine.Object)championGrey)
+		else if (changeSpriteCounter == 9 && PlayerPrefs.GetInt("champion") < 1 && ((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite != championGrey)
 		{
 			purpleEffect.SetActive(true);
 			ParticleAnimator particleAnimator = (ParticleAnimator)purpleEffect.GetComponent(typeof(ParticleAnimator));
 			particleAnimator.doesAnimateColor = false;
-			if (orangeEffect.activeSelf == flag)
+			if (orangeEffect.activeSelf)
 			{
 				orangeEffect.SetActive(false);
 			}
@@ -447,15 +433,11 @@ public class achievementClassicSpriteScript : MonoBehaviour
 	public virtual void Reset()
 	{
 		canMove = false;
-		float num = -3.9f;
 		Vector3 position = transform.position;
-		float num2 = num;
-		position.x = num2;
+		position.x = -3.9f;
 		transform.position = position;
-		float num3 = 7.2f;
 		position = transform.position;
-		float num4 = num3;
-		position.y = num4;
+		position.y = 7.2f;
 		transform.position = position;
 		canChangeSprite = false;
 		changeSpriteTimer = 0f;
