@@ -23,10 +23,9 @@ public class blockageMeteoriteGameOverTriggerScript : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerEnter(Collider collision)
     {
-        bool atEndOfGame = true;
         if (collision.gameObject.tag == "player01" ||
             collision.gameObject.tag == "player02") {
-            if (GameControllerScript.goBackHome != atEndOfGame) {
+            if (!GameControllerScript.goBackHome) {
                 ((GameControllerScript)gameController.GetComponent(typeof(GameControllerScript))).GameOverByMeteorite();
             }
         }

@@ -66,7 +66,6 @@ public class blockageScript : MonoBehaviour
 
     public virtual void Update()
     {
-        bool atEndOfGame = true;
         // During the speed-up power-up obstacles fall five times faster, for example 4.5 becomes
         // 22.5 units per second.
         if (GameControllerScript.gamePowerUpSpeedUp)
@@ -82,7 +81,7 @@ public class blockageScript : MonoBehaviour
         }
         // The tutorial step 6 pauses the game when the first obstacle passes y = 4.7; setting the
         // counter to 7 first keeps this from firing again.
-        if (!(transform.position.y >= 4.7) && GameControllerScript.tutorialCounter == 6 && GameControllerScript.goBackHome != atEndOfGame)
+        if (!(transform.position.y >= 4.7) && GameControllerScript.tutorialCounter == 6 && !GameControllerScript.goBackHome)
         {
             GameControllerScript.tutorialCounter = 7;
             ((GameControllerScript)gameController.GetComponent(typeof(GameControllerScript))).CallForTutorialPic();
@@ -94,30 +93,22 @@ public class blockageScript : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider collision)
     {
-        bool atEndOfGame = true;
-        int i;
-        Vector3 currentPos;
-        int j;
-        Vector3 currentPos2;
         if (collision.gameObject.tag == "player01" &&
-            GameControllerScript.goBackHome != atEndOfGame) {
+            !GameControllerScript.goBackHome) {
             System.Collections.IEnumerator playerChildrenIterator = UnityRuntimeServices.GetEnumerator(GameObject.Find("Player01").transform);
             while (playerChildrenIterator.MoveNext()) {
                 Transform playerChild = (Transform)playerChildrenIterator.Current;
-                System.Collections.IEnumerator playerGrandChildrenIterator = UnityRuntimeServices.GetEnumerator(((Transform)playerChild).transform);
+                System.Collections.IEnumerator playerGrandChildrenIterator = UnityRuntimeServices.GetEnumerator(playerChild);
                     while (playerGrandChildrenIterator.MoveNext()) {
                         Transform playerGrandChild = (Transform)playerGrandChildrenIterator.Current;
                         ((playerSpriteScript)playerGrandChild.GetComponent(typeof(playerSpriteScript))).HasLost();
                         // Only children at or in front of z = 0 with a nonzero x get their
                         // grandchildren pushed back to z = -8.
-                        if (((Transform)playerChild).transform.position.z <= 0) {
-                            if (((Transform)playerChild).transform.position.x != 0) {
-                            i = -8;
-                            currentPos = ((Transform)playerGrandChild).transform.position;
-                            float zValue;
-                            currentPos.z = zValue = i;
-                            Vector3 updatePos;
-                            ((Transform)playerGrandChild).transform.position = updatePos = currentPos;
+                        if (playerChild.position.z <= 0) {
+                            if (playerChild.position.x != 0) {
+                            Vector3 currentPos = playerGrandChild.position;
+                            currentPos.z = -8;
+                            playerGrandChild.position = currentPos;
                             }
                         }
                     }
@@ -125,22 +116,19 @@ public class blockageScript : MonoBehaviour
                 ((GameControllerScript)gameController.GetComponent(typeof(GameControllerScript))).GameOver();
             }
         else if (collision.gameObject.tag == "player02" &&
-            GameControllerScript.goBackHome != atEndOfGame) {
+            !GameControllerScript.goBackHome) {
             System.Collections.IEnumerator playerChildrenIterator = UnityRuntimeServices.GetEnumerator(GameObject.Find("Player02").transform);
             while (playerChildrenIterator.MoveNext()) {
                 Transform playerChild = (Transform)playerChildrenIterator.Current;
-                System.Collections.IEnumerator playerGrandChildrenIterator = UnityRuntimeServices.GetEnumerator(((Transform)playerChild).transform);
+                System.Collections.IEnumerator playerGrandChildrenIterator = UnityRuntimeServices.GetEnumerator(playerChild);
                     while (playerGrandChildrenIterator.MoveNext()) {
                         Transform playerGrandChild = (Transform)playerGrandChildrenIterator.Current;
                         ((playerSpriteScript)playerGrandChild.GetComponent(typeof(playerSpriteScript))).HasLost();
-                        if (((Transform)playerChild).transform.position.z <= 0) {
-                            if (((Transform)playerChild).transform.position.x != 0) {
-                                j = -8;
-                                currentPos2 = ((Transform)playerGrandChild).transform.position;
-                                float zValue2;
-                                currentPos2.z = zValue2 = j;
-                                Vector3 updatePos2;
-                                ((Transform)playerGrandChild).transform.position = updatePos2 = currentPos2;
+                        if (playerChild.position.z <= 0) {
+                            if (playerChild.position.x != 0) {
+                                Vector3 currentPos = playerGrandChild.position;
+                                currentPos.z = -8;
+                                playerGrandChild.position = currentPos;
                             }
                         }
                     }

@@ -19,64 +19,28 @@ public class bonusWordsScript : MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        float xValue;
-        Vector3 currentPos;
-        float yValue;
-        Vector3 currentPos2;
-        float xValue2;
-        Vector3 currentPos3;
-        float yValue2;
-        Vector3 currentPos4;
-        int i;
-        Vector3 currentPos5;
-        int j;
-        Vector3 currentPos6;
         if (!(transform.localScale.x <= 0)) {
             if (!(transform.localScale.y <= 0)) {
                 transform.localScale = transform.localScale + new Vector3(-8, -8, -8) * Time.deltaTime;
                 // The position step is 0.02 per frame, not scaled by deltaTime, so the drift
                 // distance depends on frame rate.
                 if (positionToTravel == 1) {
-                    xValue = transform.position.x + 0.02f;
-                    currentPos = transform.position;
-                    float xValue3;
-                    currentPos.x = xValue3 = xValue;
-                    Vector3 updatePos;
-                    transform.position = updatePos = currentPos;
-                    yValue = transform.position.y - 0.02f;
-                    currentPos2 = transform.position;
-                    float yValue3;
-                    currentPos2.y = yValue3 = yValue;
-                    Vector3 updatePos2;
-                    transform.position = updatePos2 = currentPos2;
+                    Vector3 currentPos = transform.position;
+                    currentPos.x += 0.02f;
+                    currentPos.y -= 0.02f;
+                    transform.position = currentPos;
                 } else if (positionToTravel == 2) {
-                    xValue2 = transform.position.x - 0.02f;
-                    currentPos3 = transform.position;
-                    float xValue4;
-                    currentPos3.x = xValue4 = xValue2;
-                    Vector3 updatePos3;
-                    transform.position = updatePos3 = currentPos3;
-                    yValue2 = transform.position.y - 0.02f;
-                    currentPos4 = transform.position;
-                    float yValue4;
-                    currentPos4.y = yValue4 = yValue2;
-                    Vector3 updatePos4;
-                    transform.position = updatePos4 = currentPos4;
+                    Vector3 currentPos = transform.position;
+                    currentPos.x -= 0.02f;
+                    currentPos.y -= 0.02f;
+                    transform.position = currentPos;
                 } else {
                     // Any other value snaps the words to x = 0, y = 0; this includes 0 before
                     // StartEffect sets a direction.
-                    i = 0;
-                    currentPos5 = transform.position;
-                    float xValue5;
-                    currentPos5.x = xValue5 = i;
-                    Vector3 updatePos5;
-                    transform.position = updatePos5 = currentPos5;
-                    j = 0;
-                    currentPos6 = transform.position;
-                    float yValue5;
-                    currentPos6.y = yValue5 = j;
-                    Vector3 updatePos6;
-                    transform.position = updatePos6 = currentPos6;
+                    Vector3 currentPos = transform.position;
+                    currentPos.x = 0;
+                    currentPos.y = 0;
+                    transform.position = currentPos;
                 }
                 return;
             }
@@ -91,38 +55,8 @@ public class bonusWordsScript : MonoBehaviour
     /// </summary>
     public virtual void GoBackOriginal()
     {
-        float scaleX;
-        Vector3 currentScale;
-        float scaleY;
-        Vector3 currentScale2;
-        float posX;
-        Vector3 currentPos;
-        float posY;
-        Vector3 currentPos2;
-        scaleX = startingScaleX;
-        currentScale = transform.localScale;
-        float newXScale;
-        currentScale.x = newXScale = scaleX;
-        Vector3 newScale;
-        transform.localScale = newScale = currentScale;
-        scaleY = startingScaleY;
-        currentScale2 = transform.localScale;
-        float newYScale;
-        currentScale2.y = newYScale = scaleY;
-        Vector3 newScale2;
-        transform.localScale = newScale2 = currentScale2;
-        posX = startingXPos;
-        currentPos = transform.position;
-        float newXPos;
-        currentPos.x = newXPos = posX;
-        Vector3 newPos;
-        transform.position = newPos = currentPos;
-        posY = startingYPos;
-        currentPos2 = transform.position;
-        float newYPos;
-        currentPos2.y = newYPos = posY;
-        Vector3 newPos2;
-        transform.position = newPos2 = currentPos2;
+        transform.localScale = new Vector3(startingScaleX, startingScaleY, transform.localScale.z);
+        transform.position = new Vector3(startingXPos, startingYPos, transform.position.z);
         canGetSmall = false;
         transform.gameObject.SetActive(false);
         if (PlayerPrefs.GetInt("sfx") == 1)

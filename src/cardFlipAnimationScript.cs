@@ -52,31 +52,18 @@ public class cardFlipAnimationScript : MonoBehaviour
             transform.Rotate(Vector3.down * flipSpeed);
             transform.Rotate(Vector3.right * flipSpeed);
         }
-        float yValue;
-        Vector3 currentPos;
-        int noXRotation;
-        Quaternion currentRot;
-        int noYRotation;
-        Quaternion currentRot2;
-        int noZRotation;
-        Quaternion currentRot3;
-        int yValue2;
-        Vector3 currentPos2;
         // The card rises by 2 units per second until it reaches y = 1.
         if (!(transform.position.y >= 1) && canMove) {
-            yValue = transform.position.y + 2*Time.deltaTime;
-            currentPos = transform.position;
-            float yValue3;
-            currentPos.y = yValue3 = yValue;
-            Vector3 updatePos;
-            transform.position = updatePos = currentPos;
+            Vector3 currentPos = transform.position;
+            currentPos.y = transform.position.y + 2*Time.deltaTime;
+            transform.position = currentPos;
         }
         // A tap must start on this card for its release to count; the release itself may land on
         // any collider not on layer 10.
         if (Input.touchCount > 0)
             if (Input.GetTouch(0).phase == TouchPhase.Began)
                 if (Physics.Raycast(mouseRay, out hit, Mathf.Infinity, layerMask))
-                    if ((hit.collider).gameObject == (transform).gameObject)
+                    if (hit.collider.gameObject == gameObject)
                         if (hasTouched == false)
                             hasTouched = true;
         if (Input.touchCount > 0)
@@ -99,30 +86,18 @@ public class cardFlipAnimationScript : MonoBehaviour
         // This block runs once per flip end: it zeroes rotation, puts the card at y = 1, sets the
         // final scale and shows the gift.
         if (flipIsOver) {
-            noXRotation = 0;
+            Quaternion currentRot = transform.rotation;
+            currentRot.x = 0;
+            transform.rotation = currentRot;
             currentRot = transform.rotation;
-            float xValue;
-            currentRot.x = xValue = noXRotation;
-            Quaternion updateRot;
-            transform.rotation = updateRot = currentRot;
-            noYRotation = 0;
-            currentRot2 = transform.rotation;
-            float yRotValue;
-            currentRot2.y = yRotValue = noYRotation;
-            Quaternion updateRot2;
-            transform.rotation = updateRot2 = currentRot2;
-            noZRotation = 0;
-            currentRot3 = transform.rotation;
-            float zValue;
-            currentRot3.z = zValue = noZRotation;
-            Quaternion updateRot3;
-            transform.rotation = updateRot3 = currentRot3;
-            yValue2 = 1;
-            currentPos2 = transform.position;
-            float yValue3;
-            currentPos2.y = yValue3 = yValue2;
-            Vector3 updatePos2;
-            transform.position = updatePos2 = currentPos2;
+            currentRot.y = 0;
+            transform.rotation = currentRot;
+            currentRot = transform.rotation;
+            currentRot.z = 0;
+            transform.rotation = currentRot;
+            Vector3 currentPos = transform.position;
+            currentPos.y = 1;
+            transform.position = currentPos;
             transform.localScale = new Vector3(1.2f, 1.2f, 0.5f);
             flipIsOver = false;
             ((GameControllerScript)gameController.GetComponent(typeof(GameControllerScript))).ShowGiftEffect();
