@@ -291,19 +291,19 @@ public partial class GameControllerScript : MonoBehaviour {
 		// during the pause; pauseCounter is the moment play resumes. Example: with pauseCounter at
 		// 103.0, "3" shows up to 101.0, "2" in (101.0, 102.0], "1" in (102.0, 103.0], and after
 		// 103.0 nothing is drawn.
-		if(gameHasBeenPaused == true && canPlay == true && Time.realtimeSinceStartup <= pauseCounter - 2 && pauseCouterIsActive == true){
+		if(gameHasBeenPaused == true && canPlay == true && Time.realtimeSinceStartup <= pauseCounter - 2 && pauseCounterIsActive == true){
 
 			GUI.Label (new Rect ( 250, 350, 100, 20 ), "GAME RESUMES IN:" , guiStylePauseCounter02);
 			GUI.Label (new Rect ( 250, 450, 100, 20 ), "3" , guiStylePauseCounter);	
 		}
 
-		else if(gameHasBeenPaused == true && canPlay == true && Time.realtimeSinceStartup > pauseCounter - 2 && Time.realtimeSinceStartup <= pauseCounter - 1 && pauseCouterIsActive == true){
+		else if(gameHasBeenPaused == true && canPlay == true && Time.realtimeSinceStartup > pauseCounter - 2 && Time.realtimeSinceStartup <= pauseCounter - 1 && pauseCounterIsActive == true){
 			
 			GUI.Label (new Rect ( 250, 350, 100, 20 ), "GAME RESUMES IN:" , guiStylePauseCounter02);
 			GUI.Label (new Rect ( 250, 450, 100, 20 ), "2" , guiStylePauseCounter);	
 		}
 
-		else if(gameHasBeenPaused == true && canPlay == true && Time.realtimeSinceStartup > pauseCounter - 1 && Time.realtimeSinceStartup <= pauseCounter && pauseCouterIsActive == true){
+		else if(gameHasBeenPaused == true && canPlay == true && Time.realtimeSinceStartup > pauseCounter - 1 && Time.realtimeSinceStartup <= pauseCounter && pauseCounterIsActive == true){
 			
 			GUI.Label (new Rect ( 250, 350, 100, 20 ), "GAME RESUMES IN:" , guiStylePauseCounter02);
 			GUI.Label (new Rect ( 250, 450, 100, 20 ), "1" , guiStylePauseCounter);	

@@ -1382,7 +1382,7 @@ public partial class GameControllerScript : MonoBehaviour
 										if(PlayerPrefs.GetInt("sfx") == 1)
 											((AudioSource)this.GetComponent(typeof(AudioSource))).PlayOneShot(btnPressed, 2);
 								
-								pauseCouterIsActive = true;
+								pauseCounterIsActive = true;
 								// Resume waits 3 s of real time, since game time is frozen at
 								// timeScale 0.
 								pauseCounter = Time.realtimeSinceStartup + 3;
@@ -1740,14 +1740,14 @@ public partial class GameControllerScript : MonoBehaviour
 		
 		// for pause menu
 		
-		if (gameHasBeenPaused && canPlay && !(Time.realtimeSinceStartup <= pauseCounter) && pauseCouterIsActive)
+		if (gameHasBeenPaused && canPlay && !(Time.realtimeSinceStartup <= pauseCounter) && pauseCounterIsActive)
 		{
 			
 			gameHasBeenPaused = false;
 			
 			canPlay = false;
 			
-			pauseCouterIsActive = false;
+			pauseCounterIsActive = false;
 			
 			pauseCounter = 0;
 			

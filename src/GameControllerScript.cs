@@ -185,7 +185,7 @@ public partial class GameControllerScript : MonoBehaviour
     bool canRemoveBonusSprite = false;
     bool canShowPlusScoreFromBonus = false;
     bool hasHighScore = false;
-    bool pauseCouterIsActive = false;
+    bool pauseCounterIsActive = false;
     bool canGoToFullAdv = false;
     bool tutorialTextCanDisappear = false;
     int swapCount;
@@ -375,7 +375,7 @@ public partial class GameControllerScript : MonoBehaviour
         canRemoveBonusSprite = false;
         canShowPlusScoreFromBonus = false;
         hasHighScore = false;
-        pauseCouterIsActive = false;
+        pauseCounterIsActive = false;
         canGoToFullAdv = false;
         tutorialTextCanDisappear = false;
 

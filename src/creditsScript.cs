@@ -17,7 +17,6 @@ public class creditsScript : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-		bool canMakeMove = true;
 
 		transform.position = transform.position + new Vector3(0, 1 * Time.deltaTime, 0);
 		// Credits loop: reaching y 20 (or falling below -19) wraps back to -19.
@@ -31,7 +30,7 @@ public class creditsScript : MonoBehaviour {
 				if (Physics.Raycast(ray, out hit, Mathf.Infinity))
 					canSwipe = true;
 			}
-		if ((Input.touchCount > 0) && (canSwipe == canMakeMove))
+		if ((Input.touchCount > 0) && (canSwipe == true))
 			if (transform.position.y >= -17){
 				if (transform.position.y <= 19){
 					Vector2 touchDeltaPosition = Input.GetTouch(0).deltaPosition;

@@ -18,10 +18,9 @@ public class driftColliderScript : MonoBehaviour {
 	}
 
 	public void OnTriggerEnter(Collider collision){
-		bool canGoBackHome = true;
 		// Scores only on contact with a "drift" tagged object and while the game is not returning
 		// home.
-		if ((collision.gameObject.tag == "drift") && (GameControllerScript.goBackHome != canGoBackHome)){
+		if ((collision.gameObject.tag == "drift") && (GameControllerScript.goBackHome != true)){
 			effectPoint = (collision.transform.position + transform.position)/2;
 			// The effect spawns midway between both colliders, pulled 5 units toward the camera on
 			// z.

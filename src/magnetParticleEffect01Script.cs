@@ -16,13 +16,12 @@ public class magnetParticleEffect01Script : MonoBehaviour {
 	}
 
 	public void Update () {
-		bool canActivate = true;
 
 		float localPosition = player01.transform.position.x;
 		// Follows only the player's x, keeping its own height and depth.
 		transform.position = new Vector3 { x = localPosition, y = transform.position.y, z = transform.position.z };
 		// The effect removes itself as soon as the magnet power-up ends.
-		if (GameControllerScript.gamePowerUpMagnet != canActivate)
+		if (GameControllerScript.gamePowerUpMagnet != true)
 			Destroy(this.gameObject);
 	}
 }

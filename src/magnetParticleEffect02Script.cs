@@ -16,13 +16,12 @@ public class magnetParticleEffect02Script : MonoBehaviour {
 	}
 	
 	public void Update () {
-		bool canActivate = true;
 
 		float localPosition = player02.transform.position.x;
 		// Follows only the player's x, keeping its own height and depth.
 		transform.position = new Vector3 { x = localPosition, y = transform.position.y, z = transform.position.z };
 		// The effect removes itself as soon as the magnet power-up ends.
-		if (GameControllerScript.gamePowerUpMagnet != canActivate)
+		if (GameControllerScript.gamePowerUpMagnet != true)
 			Destroy(this.gameObject);
 	}
 }

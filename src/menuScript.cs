@@ -742,7 +742,6 @@ public class menuScript : UnityEngine.MonoBehaviour {
 	
 	//GUI Stuff
 	public virtual void OnGUI () {
-		var test = true;
 		var scaleFactor = .0f;
 		var heightFactor = .0f;
 		// This maps the 600x1024 layout onto the real screen. For example, a 1200x2048 screen
@@ -780,7 +779,7 @@ public class menuScript : UnityEngine.MonoBehaviour {
 		}
 		
 		//Show Achievements;
-		if(unlockedAchievementBG.activeSelf == test || viewAchievementBG.activeSelf == test) {
+		if(unlockedAchievementBG.activeSelf == true || viewAchievementBG.activeSelf == true) {
 			if(showUnlockedTimeExpertGUI) {
 				UnityEngine.GUI.Label(new UnityEngine.Rect(55,250,500,200), "TIME EXPERT", unlockedAchievementStyle);
 				UnityEngine.GUI.Label(new UnityEngine.Rect(55,750,500,200), "You have achieved 150 seconds or more in Classic Mode!", unlockedAchievementStyle02);

@@ -105,11 +105,10 @@ public class obstacle02Script : MonoBehaviour {
 	// Update is called once per frame
 	public void Update (){
 		
-		bool _true = true;
 		
 		// With the magnet, a star below y = 1 homes in on Player02 instead of falling; with
 		// speed-up active, every movement runs at five times the drop speed.
-		if (GameControllerScript.gamePowerUpMagnet == _true) {
+		if (GameControllerScript.gamePowerUpMagnet == true) {
 			
 			if( GameControllerScript.gamePowerUpSpeedUp == true){
 				transform.Translate(Vector3.down * dropSpeed * 5 * Time.deltaTime);
@@ -125,7 +124,7 @@ public class obstacle02Script : MonoBehaviour {
 				}
 			}
 			
-			else if ( GameControllerScript.gamePowerUpSpeedUp != _true ){
+			else if ( GameControllerScript.gamePowerUpSpeedUp != true ){
 				if(this.transform.position.y < 1){
 					this.transform.position = Vector3.MoveTowards(this.transform.position, player02.transform.position, 15 * Time.deltaTime);
 					this.transform.Rotate(-Vector3.forward * 100);
@@ -141,7 +140,7 @@ public class obstacle02Script : MonoBehaviour {
 			
 		}
 		
-		else if (GameControllerScript.gamePowerUpMagnet != _true){
+		else if (GameControllerScript.gamePowerUpMagnet != true){
 
 			if( GameControllerScript.gamePowerUpSpeedUp == true){
 				transform.Translate(Vector3.down * dropSpeed * 5 * Time.deltaTime);
@@ -185,7 +184,7 @@ public class obstacle02Script : MonoBehaviour {
 		
 		// Below y = -4 the star counts as missed and ends the run, unless speed-up is active or
 		// goBackHome is set; it is pushed to z = -8 first.
-		if((this.transform.position.y < -4 && GameControllerScript.gamePowerUpSpeedUp != _true) && (GameControllerScript.goBackHome != _true) ){
+		if((this.transform.position.y < -4 && GameControllerScript.gamePowerUpSpeedUp != true) && (GameControllerScript.goBackHome != true) ){
 		
 			this.gameObject.transform.position = this.gameObject.transform.position = new Vector3(this.gameObject.transform.position.x, this.gameObject.transform.position.y,-8);
 			( (GameControllerScript) gameController.GetComponent(typeof(GameControllerScript)) ).GameOverByMissingStar();
@@ -214,7 +213,6 @@ public class obstacle02Script : MonoBehaviour {
 	// This function is called when the Collider other enters the trigger
 	public void OnTriggerEnter(Collider collision){
 		
-		bool _true = true;
 		
 		if ( collision.gameObject.tag == "player02" || collision.gameObject.tag =="protectionLayer") {
 			
@@ -236,7 +234,7 @@ public class obstacle02Script : MonoBehaviour {
 		
 		// A catch by the wrong character ends the run: each sprite under Player01 plays its lost
 		// animation and moves to z = -8; goBackHome suppresses this.
-		if ( collision.gameObject.tag == "player01" && GameControllerScript.goBackHome != _true) {
+		if ( collision.gameObject.tag == "player01" && GameControllerScript.goBackHome != true) {
 			
 			foreach (Transform child in GameObject.Find("Player01").transform){
 				

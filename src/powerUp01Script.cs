@@ -78,7 +78,6 @@ public class powerUp01Script : MonoBehaviour {
 	// Update is called once per frame
 	public void Update (){
 		
-		bool _true = true;
 		
 		if ( GameControllerScript.gamePowerUpSpeedUp == true){
 			transform.Translate(Vector3.down * dropSpeed * 5 * Time.deltaTime);
@@ -98,7 +97,7 @@ public class powerUp01Script : MonoBehaviour {
 		
 		// Tutorial step 20 pauses the game as the group nears y = 5; setting the counter to 21
 		// keeps the pause from firing again.
-		if ( this.transform.position.y < 5 && GameControllerScript.tutorialCounter == 20 && GameControllerScript.goBackHome != _true){
+		if ( this.transform.position.y < 5 && GameControllerScript.tutorialCounter == 20 && GameControllerScript.goBackHome != true){
 			GameControllerScript.tutorialCounter = 21;
 			Time.timeScale = 0;
 		}
