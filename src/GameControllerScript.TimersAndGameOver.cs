@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityScript.Lang;
 using UnityStandardAssets.ImageEffects;
 
 public partial class GameControllerScript : MonoBehaviour

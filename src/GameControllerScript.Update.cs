@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.Audio;
 using UnityStandardAssets.ImageEffects;
 
 public partial class GameControllerScript : MonoBehaviour
