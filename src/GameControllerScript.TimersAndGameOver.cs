@@ -17,7 +17,7 @@ public partial class GameControllerScript : MonoBehaviour
 
 			blockageWasJustHere = false;
 
-			(magnetBuffIcon.transform.gameObject).SetActive(false);
+			magnetBuffIcon.SetActive(false);
 
 			// Top free row is 4.3 when a life icon holds the top slot, else 5; remaining buffs
 			// shift up one row of 0.7.
@@ -92,7 +92,7 @@ public partial class GameControllerScript : MonoBehaviour
 			//now lets turn on the 1st magnet, Move back magnet icon to its origin
 			SetPositionZ(magnetBuffIcon.transform, 50);
 			//Activate it
-			(magnetBuffIcon.transform.gameObject).SetActive(true);
+			magnetBuffIcon.SetActive(true);
 
 			// Same icon layout as the delayed path, applied immediately.
 			if(gamePowerUpLife == true)
@@ -165,7 +165,7 @@ public partial class GameControllerScript : MonoBehaviour
 		//now lets turn on the 1st magnet, Move back magnet icon to its origin
 		SetPositionZ(magnetBuffIcon.transform, 50);
 		//Activate it
-		(magnetBuffIcon.transform.gameObject).SetActive(true);
+		magnetBuffIcon.SetActive(true);
 
 		if(gamePowerUpLife == true)
 		{
@@ -250,13 +250,13 @@ public partial class GameControllerScript : MonoBehaviour
 		{
 			// Copies the prefab's own position and rotation, so where the prompt appears is set on
 			// the prefab.
-			Instantiate(tutorialPic01, new Vector3(tutorialPic01.transform.position.x, tutorialPic01.transform.position.y, tutorialPic01.transform.position.z), tutorialPic01.transform.rotation);
+			Instantiate(tutorialPic01, tutorialPic01.transform.position, tutorialPic01.transform.rotation);
 		}
 
 		//tutorialpic02
 		else if(tutorialCounter == 7 && gameOver == false)
 		{
-			Instantiate(tutorialPic02, new Vector3(tutorialPic02.transform.position.x, tutorialPic02.transform.position.y, tutorialPic02.transform.position.z), tutorialPic02.transform.rotation);
+			Instantiate(tutorialPic02, tutorialPic02.transform.position, tutorialPic02.transform.rotation);
 		}
 	}
 
@@ -267,7 +267,7 @@ public partial class GameControllerScript : MonoBehaviour
 		if(!(goBackHome == true))
 		{
 			tapTutorialCounter = 2;
-			Instantiate(tutorialPic03, new Vector3(tutorialPic03.transform.position.x, tutorialPic03.transform.position.y, tutorialPic03.transform.position.z), tutorialPic03.transform.rotation);
+			Instantiate(tutorialPic03, tutorialPic03.transform.position, tutorialPic03.transform.rotation);
 			// Brings the tutorial collider forward to z -5 so it receives the tap that resumes
 			// play.
 			SetPositionZ(tutorialCollider.transform, -5);

@@ -15,7 +15,7 @@ public class bonusEndingPEScript : MonoBehaviour
         // The effect slides down at 0.4 units per second until it is below y = 2.6, then stays.
         if (!(transform.position.y < 2.6f)) {
             Vector3 bonusPEPos = transform.position;
-            bonusPEPos.y = transform.position.y - 0.4f * Time.deltaTime;
+            bonusPEPos.y -= 0.4f * Time.deltaTime;
             transform.position = bonusPEPos;
         }
     }

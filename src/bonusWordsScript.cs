@@ -24,24 +24,20 @@ public class bonusWordsScript : MonoBehaviour
                 transform.localScale = transform.localScale + new Vector3(-8, -8, -8) * Time.deltaTime;
                 // The position step is 0.02 per frame, not scaled by deltaTime, so the drift
                 // distance depends on frame rate.
+                Vector3 currentPos = transform.position;
                 if (positionToTravel == 1) {
-                    Vector3 currentPos = transform.position;
                     currentPos.x += 0.02f;
                     currentPos.y -= 0.02f;
-                    transform.position = currentPos;
                 } else if (positionToTravel == 2) {
-                    Vector3 currentPos = transform.position;
                     currentPos.x -= 0.02f;
                     currentPos.y -= 0.02f;
-                    transform.position = currentPos;
                 } else {
                     // Any other value snaps the words to x = 0, y = 0; this includes 0 before
                     // StartEffect sets a direction.
-                    Vector3 currentPos = transform.position;
                     currentPos.x = 0;
                     currentPos.y = 0;
-                    transform.position = currentPos;
                 }
+                transform.position = currentPos;
                 return;
             }
         }

@@ -55,7 +55,7 @@ public class cardFlipAnimationScript : MonoBehaviour
         // The card rises by 2 units per second until it reaches y = 1.
         if (!(transform.position.y >= 1) && canMove) {
             Vector3 currentPos = transform.position;
-            currentPos.y = transform.position.y + 2*Time.deltaTime;
+            currentPos.y += 2*Time.deltaTime;
             transform.position = currentPos;
         }
         // A tap must start on this card for its release to count; the release itself may land on
